@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using JalteNix.Framework;
+using JalteNix.Framework.SQL;
+using System.Data;
+using IBatisNet.DataAccess;
+using RaltaVio.Model.BaseInfoMng;
+using RaltaVio.Model.BaseInfoMng.QueryO;
+
+
+namespace RaltaVio.Business.BaseInfoMng
+{
+    public class BaseTemplatesBLL : BaseBLL<BaseTemplates>
+    {
+        public void Submit(BaseTemplates obj)
+        {
+            if (obj.TemplateId > 0)
+            {
+                Update(obj);
+            }
+            else
+            {
+                Insert(obj);
+            }
+        }
+       
+        public DataTable SearchByCondition(BaseTemplatesQuery query)
+        {
+            string sql = string.Format("select * from Base_Templates where Template_Name like '%{0}%'", (query.TempName ?? "").Replace("'", "''"));
+            if (!string.IsNullOrEmpty(query.LimitLevel))
+            {
+                sql = sql + " and  Limit_Num <= " + int.Parse(query.LimitLevel);
+            }
+            return GetDataTable(sql);
+        }
+    
+        #region 构造函数
+
+
+
+        
+        protected BaseTemplatesBLL()
+        {
+        }
+        //实现单例  
+        private static volatile BaseTemplatesBLL m_instance = null;
+
+        public static BaseTemplatesBLL GetInstance()
+        {
+            if (m_instance == null)
+            {
+                lock (typeof(BaseTemplatesBLL))
+                {
+                    if (m_instance == null)
+                    {
+                        m_instance = new BaseTemplatesBLL();
+                    }
+                }
+            }
+            return m_instance;
+        }
+
+        #region 单例实现
+
+
+        public BaseTemplates Get(BaseTemplates.Key key)
+        {
+            return ISqlDao.SelectOne<BaseTemplates>(key.TemplateId);
+        }
+        public IList<BaseTemplates> Select()
+        {
+            return ISqlDao.SelectAll<BaseTemplates>();
+        }
+        public int Insert(BaseTemplates obj)
+        {
+            int res = 0;
+            try
+            {
+                res = ISqlDao.Insert(obj);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return res;
+        }
+        public int Update(BaseTemplates obj)
+        {
+            int res = ISqlDao.Update<BaseTemplates>(obj);
+            return res;
+        }
+        public int Delete(BaseTemplates obj)
+        {
+            int res = 0;
+            res = ISqlDao.Delete<BaseTemplates>(obj.TemplateId);
+            return res;
+        }
+        #endregion
+
+        #endregion
+    }
+}

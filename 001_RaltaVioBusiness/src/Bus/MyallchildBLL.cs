@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using JalteNix.Framework;
+using JalteNix.Framework.SQL;
+using System.Data;
+using IBatisNet.DataAccess;
+using RaltaVio.Model.Bus;
+using RaltaVio.Model.Bus.QueryO;
+
+
+namespace RaltaVio.Business.Bus
+{
+    public class MyallchildBLL : BaseBLL<Myallchild>
+    {
+
+
+        public void ChangeParent(int Seqno, int NewParentid,string Type)
+        {
+            string sql = @"delete from MyAllChild where (Mychildid in (select Mychildid  from MyAllChild where mainid={0}) or Mychildid ={0}   ) and mainid in  (select mainid from MyAllChild where Mychildid={0} )  ";
+            sql = string.Format(sql, Seqno);
+            this.Execute(sql);
+
+
+            DataTable Child_Ds = GetMyChild(Seqno);
+
+            DataRow OwnMychild = Child_Ds.NewRow();
+            OwnMychild["Mainid"] = 0;
+            OwnMychild["Mychildid"] = Seqno;
+            OwnMychild["Type"] = Type;
+            Child_Ds.Rows.Add(OwnMychild);
+
+            DataTable Parent_DS = GetMyParent(NewParentid);
+            if (NewParentid > 0)
+            {
+                DataRow OwnMyParent = Parent_DS.NewRow();
+                OwnMyParent["Mainid"] = NewParentid;
+                OwnMyParent["Mychildid"] = 0;
+                OwnMyParent["Type"] = Type;
+                Parent_DS.Rows.Add(OwnMyParent);
+
+            }
+            foreach (DataRow dr in Parent_DS.Rows)
+            {
+                foreach (DataRow drchild in Child_Ds.Rows)
+                {
+                    Myallchild obj = new Myallchild();
+                    obj.Type = Type;
+                    obj.Mainid = int.Parse(dr["Mainid"].ToString());
+                    obj.Mychildid = int.Parse(drchild["Mychildid"].ToString());
+                    Insert(obj);
+                }
+
+
+            }
+        }
+
+
+        public void DeleteMyRelation(int Seqno)
+        {
+            string sql = @"delete from MyAllChild where (Mychildid in (select Mychildid  from MyAllChild where mainid={0}) or Mychildid ={0}   )     ";
+            sql = string.Format(sql, Seqno);
+            this.Execute(sql);
+        }
+
+
+        public void AddParent(int childid, int NewParentid,string Type)
+        {
+ 
+            DataTable Parent_DS = GetMyParent(NewParentid);
+
+            DataRow OwnMyParent = Parent_DS.NewRow();
+            OwnMyParent["Mainid"] = NewParentid;
+            OwnMyParent["Mychildid"] = 0;
+            OwnMyParent["Type"] = Type;
+            Parent_DS.Rows.Add(OwnMyParent);
+
+
+            foreach (DataRow dr in Parent_DS.Rows)
+            {
+                Myallchild obj = new Myallchild();
+                obj.Type = Type;
+                obj.Mainid = int.Parse(dr["Mainid"].ToString());
+                obj.Mychildid = childid;
+                Insert(obj);               
+
+
+            }
+        }
+
+
+
+        public DataTable GetMyChild(int Seqno)
+        {
+            string sql = @"select  *  from MyAllChild where mainid={0} ";
+            sql = string.Format(sql, Seqno);
+
+            return GetDataTable(sql);
+
+        }
+
+        public DataTable GetMyParent(int Seqno)
+        {
+            string sql = @"select *  from MyAllChild where Mychildid={0}";
+            sql = string.Format(sql, Seqno);
+   
+                return GetDataTable(sql);
+ 
+        }
+
+        #region 构造函数
+
+
+
+        
+        protected MyallchildBLL()
+        {
+        }
+        //实现单例  
+        private static volatile MyallchildBLL m_instance = null;
+
+        public static MyallchildBLL GetInstance()
+        {
+            if (m_instance == null)
+            {
+                lock (typeof(MyallchildBLL))
+                {
+                    if (m_instance == null)
+                    {
+                        m_instance = new MyallchildBLL();
+                    }
+                }
+            }
+            return m_instance;
+        }
+
+        #region 单例实现
+
+
+        public Myallchild Get(Myallchild.Key key)
+        {
+            return ISqlDao.SelectOne<Myallchild>(key.Seqno);
+        }
+        public IList<Myallchild> Select()
+        {
+            return ISqlDao.SelectAll<Myallchild>();
+        }
+        public int Insert(Myallchild obj)
+        {
+            int res = 0;
+            try
+            {
+                res = ISqlDao.Insert(obj);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return res;
+        }
+        public int Update(Myallchild obj)
+        {
+            int res = ISqlDao.Update<Myallchild>(obj);
+            return res;
+        }
+        public int Delete(Myallchild obj)
+        {
+            int res = 0;
+            res = ISqlDao.Delete<Myallchild>(obj.Seqno);
+            return res;
+        }
+        #endregion
+
+        #endregion
+    }
+}

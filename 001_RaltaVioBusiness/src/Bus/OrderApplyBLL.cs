@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using JalteNix.Framework;
+using JalteNix.Framework.SQL;
+using System.Data;
+using IBatisNet.DataAccess;
+using RaltaVio.Model.Bus;
+using RaltaVio.Model.Bus.QueryO;
+using RaltaVio.Model;
+
+namespace RaltaVio.Business.Bus
+{
+    public class OrderApplyBLL : BaseBLL<OrderApply>
+    {
+        public DataTable SearchSellerOrderList(OrderApplyQuery query)
+        {
+            string sql = "select * from Order_Apply where 1=1 ";
+            if (!string.IsNullOrEmpty(query.OrderNo))
+            {
+                sql += " and  Order_NO like '%{0}%' ";
+                sql = string.Format(sql, query.OrderNo.Replace("'", "''"));
+            }
+            if (!string.IsNullOrEmpty(query.BeginDate))
+            {
+                sql += " and  Create_Date >= #{0} 00:00:00# ";
+                sql = string.Format(sql, query.BeginDate.Replace("'", "").Replace("#", ""));
+            }
+
+            if (!string.IsNullOrEmpty(query.EndDate))
+            {
+                sql += " and  Create_Date <= #{0} 23:59:59# ";
+                sql = string.Format(sql, query.EndDate.Replace("'", "").Replace("#", ""));
+            }
+
+            if (!string.IsNullOrEmpty(query.OrderStatus))
+            {
+                sql += " and Order_Status = {0} ";
+                sql = string.Format(sql, int.Parse(query.OrderStatus));
+            }
+            if (!string.IsNullOrEmpty(query.Seller))
+            {
+                sql += " and   Product_Seller = '{0}' ";
+                sql = string.Format(sql, query.Seller.Replace("'", "''"));
+            }
+            sql += " order by Create_Date desc ";
+            return GetDataTable(sql);
+        }
+
+        public void Submit(OrderApply obj, List<ShoppingCarEntriy> list)
+        {
+            Submit(obj);
+            List<OrderApplyItem> its = new List<OrderApplyItem>();
+            foreach (ShoppingCarEntriy ss in list)
+            {
+                OrderApplyItem oi = new OrderApplyItem();
+                oi.ProductId = int.Parse(ss.ProductId);
+                oi.OrderApplyId = obj.OrderApplyId;
+                oi.LasteUpdateDate = System.DateTime.Now;
+                oi.CreateDate = System.DateTime.Now;
+                oi.Count = list.Count;
+                oi.Tatol = Convert.ToDouble(ss.Total);
+                oi.Vaild = 1;
+                oi.ProductName = ss.Name;
+                oi.Count = ss.Count;
+                oi.UnitPrice = Convert.ToDouble(ss.Price);
+                its.Add(oi);
+            }
+            OrderApplyItemBLL.GetInstance().Submit(its, obj.OrderApplyId.ToString());
+
+        }
+
+
+
+        public void Delete(string OrderApplyID)
+        {
+            string sql = string.Format("delete from Order_Apply where Order_Apply_ID ={0} ", int.Parse(OrderApplyID));
+            this.Execute(sql);
+        }
+        public void Submit(OrderApply obj)
+        {
+            obj.LastUpdateDate = System.DateTime.Now;
+            if (obj.OrderApplyId > 0)
+            {
+                Update(obj);
+            }
+            else
+            {
+                obj.CreateDate = System.DateTime.Now;
+                Insert(obj);
+                obj.OrderNo = System.DateTime.Now.ToString("yyyyMMdd") + obj.OrderApplyId.ToString().PadLeft(10, '0');
+                Update(obj);
+            }
+        }
+
+        public DataTable SearchMyOrder(string userNo)
+        {
+            string sql = string.Format("select * from Order_Apply where res_user_no='{0}' order by order_apply_id desc", (userNo ?? "").Replace("'", "''"));
+            return GetDataTable(sql);
+        }
+        /// <summary>
+        /// get my bye order
+        /// </summary>
+        public DataTable SearchBuyOrderList(OrderApplyQuery query)
+        {
+            string sql = "select * from Order_Apply where 1=1 ";
+            if (!string.IsNullOrEmpty(query.OrderNo))
+            {
+                sql += " and  Order_NO like '%{0}%' ";
+                sql = string.Format(sql, query.OrderNo.Replace("'", "''"));
+            }
+            if (!string.IsNullOrEmpty(query.BeginDate))
+            {
+                sql += " and  Create_Date >= #{0} 00:00:00# ";
+                sql = string.Format(sql, query.BeginDate.Replace("'", "").Replace("#", ""));
+            }
+
+            if (!string.IsNullOrEmpty(query.EndDate))
+            {
+                sql += " and  Create_Date <= #{0} 23:59:59# ";
+                sql = string.Format(sql, query.EndDate.Replace("'", "").Replace("#", ""));
+            }
+
+            if (!string.IsNullOrEmpty(query.OrderStatus))
+            {
+                sql += " and Order_Status = {0} ";
+                sql = string.Format(sql, int.Parse(query.OrderStatus));
+            }
+            if (!string.IsNullOrEmpty(query.Res_user_no))
+            {
+                sql += " and   Res_User_NO = '{0}' ";
+                sql = string.Format(sql, query.Res_user_no.Replace("'", "''"));
+            }
+            sql += " order by Create_Date desc ";
+            return GetDataTable(sql);
+        }
+
+        public string StatusEn(string v)
+        {
+            switch (v)
+            {
+                case "1": return "Awaiting Payment";
+                case "2": return "Payment";
+                case "3": return "Shipped";
+                case "4": return "Completed";
+            }
+            return "";
+        }
+        public string StatusCn(string v)
+        {
+            switch (v)
+            {
+                case "1": return "等待付款";
+                case "2": return "已付款";
+                case "3": return "已发货";
+                case "4": return "完成";
+            }
+            return "";
+        }
+
+
+
+        public DataTable GetOrderinfo(int Order_Apply_ID)
+        {
+            string sql = @"select * from  Order_Apply as a  where a.Order_Apply_ID={0}  ";
+            sql = string.Format(sql, Order_Apply_ID);
+            DataTable dt = GetDataTable(sql);
+            return dt;
+        }
+
+
+
+        public string GetUsernoByOrderid(string Orderid)
+        {
+            string username = "";
+
+            OrderApply order = GetInstance().Get(new OrderApply.Key(int.Parse(Orderid)));
+            username = order.ResUserNo;
+            return username;
+        }
+        public string GetSellerByOrderid(string Orderid)
+        {
+            string username = "";
+
+            OrderApply order = GetInstance().Get(new OrderApply.Key(int.Parse(Orderid)));
+            username = order.ProductSeller;
+            return username;
+        }
+
+        public DataTable MyOrderStat()
+        {
+            string sql = @"select 
+                    sum(case when order_status =1 then 1 else 0 end) as Moduel1,
+                    sum(case when order_status =2 then 1 else 0 end) as Moduel2,
+                    sum(case when order_status =3 then 1 else 0 end) as Moduel3,
+                    sum(case when order_status =4 then 1 else 0 end) as Moduel4
+                     from dbo.Order_Apply where Product_Seller='{0}'";
+            sql = string.Format(sql, (AppContext.CurrentAdministrator.UserName ?? "").Replace("'", "''"));
+           return GetDataTable(sql);
+        }
+    
+        #region 构造函数
+
+
+
+        
+        protected OrderApplyBLL()
+        {
+        }
+        //实现单例  
+        private static volatile OrderApplyBLL m_instance = null;
+
+        public static OrderApplyBLL GetInstance()
+        {
+            if (m_instance == null)
+            {
+                lock (typeof(OrderApplyBLL))
+                {
+                    if (m_instance == null)
+                    {
+                        m_instance = new OrderApplyBLL();
+                    }
+                }
+            }
+            return m_instance;
+        }
+
+        #region 单例实现
+
+
+        public OrderApply Get(OrderApply.Key key)
+        {
+            return ISqlDao.SelectOne<OrderApply>(key.OrderApplyId);
+        }
+        public IList<OrderApply> Select()
+        {
+            return ISqlDao.SelectAll<OrderApply>();
+        }
+        public int Insert(OrderApply obj)
+        {
+            int res = 0;
+            try
+            {
+                res = ISqlDao.Insert(obj);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return res;
+        }
+        public int Update(OrderApply obj)
+        {
+            int res = ISqlDao.Update<OrderApply>(obj);
+            return res;
+        }
+        public int Delete(OrderApply obj)
+        {
+            int res = 0;
+            res = ISqlDao.Delete<OrderApply>(obj.OrderApplyId);
+            return res;
+        }
+        #endregion
+
+        #endregion
+    }
+}

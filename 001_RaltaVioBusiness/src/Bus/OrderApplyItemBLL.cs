@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+
+using IBatisNet.DataMapper;
+using RaltaVio.DataAccess;
+using RaltaVio.FrameWork;
+using RaltaVio.Model;
+using RaltaVio.Model.BaseModel;
+using RaltaVio.DataAccess.Bus;
+using RaltaVio.Model.Bus;
+using RaltaVio.Model.Bus.QueryO;
+using System.Data;
+
+namespace RaltaVio.Business.Bus
+{
+    public class OrderApplyItemBLL : BaseBLL<OrderApplyItem>
+    {
+
+        #region  自定义方法
+
+        public void Submit(List<OrderApplyItem> list,string orderID)
+        {
+            int orderApplyId;
+            int.TryParse(orderID, out orderApplyId);
+            string Sqlstr = string.Format("delete from Order_Apply_Item where Order_Apply_ID={0} ", orderApplyId);
+            Execute(Sqlstr);
+
+            foreach (OrderApplyItem item in list)
+            {
+                Insert(item);
+                Products p = ProductsBLL.GetInstance().Get(new Products.Key(item.ProductId));
+                if (p != null)
+                {
+                    p.Stocks = p.Stocks > item.Count ? (p.Stocks - item.Count) : 0;
+                    ProductsBLL.GetInstance().Update(p);
+                }
+            }
+            
+        }
+
+        //根据订单申请Id找到对应申请物资   
+        public IList SearchByOrderSeqno(string orderSeqno)
+        {
+            int orderApplyId;
+            int.TryParse(orderSeqno, out orderApplyId);
+            string strSql = string.Format("select * from Order_Apply_Item where Order_Apply_ID={0} ", orderApplyId);
+            DataTable dt = GetDataTable(strSql);
+            return RaltaVio.Model.Bus.OrderApplyItem.Dt2Objs(dt, ColumnNameEnum.DBColumnName);            
+        }
+
+        /// <summary>
+        /// 根据订单申请Id查询订单物资
+        /// </summary>
+        /// <param name="Order_Apply_ID">订单申请Id</param>
+        /// <returns></returns>
+        public DataTable SearchOrderItemByOrderId(int Order_Apply_ID)
+        {
+            string strSql = " select * from   Order_Apply_Item as a where a.Order_Apply_ID={0} ";
+            strSql = string.Format(strSql,Order_Apply_ID);
+            DataTable dt=GetDataTable(strSql);
+            return dt;
+        }
+        #endregion
+
+        #region 自动生成
+        /// <summary>
+        /// 防止外部实例化
+        /// </summary>
+        protected OrderApplyItemBLL()
+        {
+        }
+
+        /// <summary>
+        /// The singleton instance
+        /// </summary>
+        /// <returns></returns>
+        public static OrderApplyItemBLL GetInstance()
+        {
+            if (m_instance == null) // 第一次检查
+            {
+                lock (typeof(OrderApplyItemBLL))
+                {
+                    if (m_instance == null) // 第二次检查
+                    {
+                        m_instance = new OrderApplyItemBLL();
+                    }
+                }
+            }
+            return m_instance;
+        }
+
+        public OrderApplyItem Get(OrderApplyItem.Key key)
+        {
+#region [Code Before]
+            return this.ISqlDao.SelectOne(key.OrderApplyItemId);
+#endregion [Code Before]
+        }
+
+        public IList<OrderApplyItem> Select()
+        {
+#region [Code Before]
+            return this.ISqlDao.SelectAll();
+#endregion [Code Before]
+        }
+
+        public int Insert(OrderApplyItem obj)
+        {
+            int ret = 0;
+            try
+            {
+                ret = this.ISqlDao.Insert(obj);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return ret;
+        }
+
+        public int Update(OrderApplyItem obj)
+        {
+#region [Code]
+            int ret = this.ISqlDao.Update(obj);
+            return ret;
+#endregion [Code] 
+        }
+
+        public int Delete(OrderApplyItem obj)
+        {
+#region [Code]
+            int ret = this.ISqlDao.Delete(obj.OrderApplyItemId);
+            return ret;
+#endregion [Code]
+        }
+
+        // Singleton BLL Interface
+        private static volatile OrderApplyItemBLL m_instance = null;
+#endregion
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using JalteNix.Framework;
+using JalteNix.Framework.SQL;
+using System.Data;
+using IBatisNet.DataAccess;
+using RaltaVio.Model.DownLoadMgnt;
+using RaltaVio.Model.DownLoadMgnt.QueryO;
+
+
+namespace RaltaVio.Business.DownLoadMgnt
+{
+    public class DownloadFileBLL : BaseBLL<DownloadFile>
+    {
+        public void Submit(DownloadFile obj)
+        {
+            if (obj.DownloadFileId == 0)
+            {
+                Insert(obj);
+            }
+            else
+            {
+                Update(obj);
+
+            }
+        }
+
+        public IList<DownloadFile> GetByCondition(DownloadFileQuery query)
+        {
+            string sqlwhere = " 1=1 ";
+            if (!string.IsNullOrEmpty(query.Title))
+            {
+                sqlwhere += string.Format("  and Title like '%{0}%' ", query.Title.Replace("'", "''"));
+            }
+            if (!string.IsNullOrEmpty(query.BeginDate))
+            {
+                sqlwhere += string.Format("  and CreateDate >= #{0}# ", query.BeginDate.Replace("'", "").Replace("#", ""));
+            }
+            if (!string.IsNullOrEmpty(query.EndDate))
+            {
+                sqlwhere += string.Format("  and CreateDate <= #{0} 23:59:59# ", query.EndDate.Replace("'", "").Replace("#", ""));
+            }
+            if (!string.IsNullOrEmpty(query.TypeId))
+            {
+                sqlwhere += string.Format("  and Class_Type = '{0}'", query.TypeId.Replace("'", "''"));
+            }
+            Hashtable hasTable = new Hashtable();
+
+            hasTable.Add("where", sqlwhere);
+            return ISqlDao.Select<DownloadFile>("DownloadFile_GetByCondition", hasTable);
+        }
+
+        public void DeleteObj(DownloadFile obj)
+        {
+            string path;
+
+            if (obj.FilePath1 != string.Empty)
+            {
+                path = System.Web.HttpContext.Current.Server.MapPath("~/UploadFile/" + obj.Createby + "/File/" + obj.FilePath1);
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
+                }
+            }
+            if (obj.FilePath2 != string.Empty)
+            {
+                path = System.Web.HttpContext.Current.Server.MapPath("~/UploadFile/" + obj.Createby + "/File/" + obj.FilePath2);
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
+                }
+            }
+            if (obj.FilePath3 != string.Empty)
+            {
+                path = System.Web.HttpContext.Current.Server.MapPath("~/UploadFile/" + obj.Createby + "/File/" + obj.FilePath3);
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
+                }
+            }
+            Delete(obj);
+        }
+        #region 构造函数
+
+
+        protected DownloadFileBLL()
+        {
+        }
+        //实现单例  
+        private static volatile DownloadFileBLL m_instance = null;
+
+        public static DownloadFileBLL GetInstance()
+        {
+            if (m_instance == null)
+            {
+                lock (typeof(DownloadFileBLL))
+                {
+                    if (m_instance == null)
+                    {
+                        m_instance = new DownloadFileBLL();
+                    }
+                }
+            }
+            return m_instance;
+        }
+
+        #region 单例实现
+
+
+        public DownloadFile Get(DownloadFile.Key key)
+        {
+            return ISqlDao.SelectOne<DownloadFile>(key.DownloadFileId);
+        }
+        public IList<DownloadFile> Select()
+        {
+            return ISqlDao.SelectAll<DownloadFile>();
+        }
+        public int Insert(DownloadFile obj)
+        {
+            int res = 0;
+            try
+            {
+                res = ISqlDao.Insert(obj);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return res;
+        }
+        public int Update(DownloadFile obj)
+        {
+            int res = ISqlDao.Update<DownloadFile>(obj);
+            return res;
+        }
+        public int Delete(DownloadFile obj)
+        {
+            int res = 0;
+            res = ISqlDao.Delete<DownloadFile>(obj.DownloadFileId);
+            return res;
+        }
+        #endregion
+
+        #endregion
+    }
+}
