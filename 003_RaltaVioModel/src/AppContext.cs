@@ -3,8 +3,6 @@ using System.Text;
 using RaltaVio.FrameWork;
 using System.Web;
 using RaltaVio.Model.BaseInfoMng;
-using RaltaVio.FrameWork.DataBase;
-using RaltaVio.Model.Stat;
 
 namespace RaltaVio.Model
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using RaltaVio.FrameWork.Location;
 
 namespace RaltaVio.Model.BaseInfoMng
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using RaltaVio.FrameWork.Coll;
 
 namespace RaltaVio.Model.Bus
 {

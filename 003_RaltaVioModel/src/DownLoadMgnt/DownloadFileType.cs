@@ -11,7 +11,7 @@ namespace RaltaVio.Model.DownLoadMgnt
 	/// conversion as the other models.
 	/// </summary>
 	[Serializable]
-	public class DownloadFileType : Conditions.BaseModel
+	public class DownloadFileType : BaseModel
 	{
 
 		#region Comparer

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections;
-using RaltaVio.FrameWork.Model;
 
 namespace RaltaVio.Model.NewsManager
 {

@@ -11,7 +11,7 @@ namespace RaltaVio.Model.OnlineService
 	/// and copies itself to and from DataRow objects.
 	/// </summary>
 	[Serializable]
-	public class BaseMyChatTools : Conditions.BaseModel
+	public class BaseMyChatTools : BaseModel
 	{
 
 		#region Comparer
