@@ -39,7 +39,7 @@ namespace RaltaVio.Business.BaseInfoMng
             DataTable dt = this.GetDataTable(strsql);
            if (dt != null && dt.Rows.Count > 0)
             {
-                return Administrator.Dr2Obj(dt.Rows[0], RaltaVio.Model.BaseModel.ColumnNameEnum.DBColumnName);
+                return Administrator.Dr2Obj(dt.Rows[0], RaltaVio.Model.BaseModel.ColumnNameEnum.DBName);
             }
             return null;
         }
@@ -54,7 +54,7 @@ namespace RaltaVio.Business.BaseInfoMng
             DataTable dt = this.GetDataTable(strSql);
             if (dt != null && dt.Rows.Count > 0)
             {
-                return Administrator.Dr2Obj(dt.Rows[0], RaltaVio.Model.BaseModel.ColumnNameEnum.DBColumnName);
+                return Administrator.Dr2Obj(dt.Rows[0], RaltaVio.Model.BaseModel.ColumnNameEnum.DBName);
             }
             return null;
         }
@@ -68,7 +68,7 @@ namespace RaltaVio.Business.BaseInfoMng
             string  strsql="select *  from Administrator where   WebSite LIKE '%" + (Url ?? string.Empty).Replace("'", "''") + "%'";
             DataTable dt = AdministratorBLL.GetInstance().GetDataTable(strsql);
             if (dt != null && dt.Rows.Count > 0)
-                return Administrator.Dr2Obj(dt.Rows[0], RaltaVio.Model.BaseModel.ColumnNameEnum.DBColumnName);
+                return Administrator.Dr2Obj(dt.Rows[0], RaltaVio.Model.BaseModel.ColumnNameEnum.DBName);
             return null;
         }
 

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JalteNix.Framework;
-using JalteNix.Framework.SQL;
 using IBatisNet.DataAccess;
 using RaltaVio.Model.BaseInfoMng;
 
@@ -42,11 +40,11 @@ namespace RaltaVio.Business.BaseInfoMng
 
         public BaseDictTag Get(BaseDictTag.Key key)
         {
-            return ISqlDao.SelectOne<BaseDictTag>(key.BaseDictTagId);
+            return ISqlDao.SelectOne(key.BaseDictTagId);
         }
         public IList<BaseDictTag> Select()
         {
-            return ISqlDao.SelectAll<BaseDictTag>();
+            return ISqlDao.SelectAll();
         }
         public int Insert(BaseDictTag obj)
         {
@@ -63,13 +61,13 @@ namespace RaltaVio.Business.BaseInfoMng
         }
         public int Update(BaseDictTag obj)
         {
-            int res = ISqlDao.Update<BaseDictTag>(obj);
+            int res = ISqlDao.Update(obj);
             return res;
         }
         public int Delete(BaseDictTag obj)
         {
             int res = 0;
-            res = ISqlDao.Delete<BaseDictTag>(obj.BaseDictTagId);
+            res = ISqlDao.Delete(obj.BaseDictTagId);
             return res;
         }
         #endregion

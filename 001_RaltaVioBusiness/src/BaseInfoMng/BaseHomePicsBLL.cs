@@ -7,7 +7,6 @@ using System.IO;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.DataAccess.BaseInfoMng;
 using RaltaVio.Model.BaseInfoMng;
 
 namespace RaltaVio.Business.BaseInfoMng

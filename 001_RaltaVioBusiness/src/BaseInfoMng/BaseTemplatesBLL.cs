@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JalteNix.Framework;
-using JalteNix.Framework.SQL;
 using System.Data;
 using IBatisNet.DataAccess;
 using RaltaVio.Model.BaseInfoMng;
@@ -65,11 +63,11 @@ namespace RaltaVio.Business.BaseInfoMng
 
         public BaseTemplates Get(BaseTemplates.Key key)
         {
-            return ISqlDao.SelectOne<BaseTemplates>(key.TemplateId);
+            return ISqlDao.SelectOne(key.TemplateId);
         }
         public IList<BaseTemplates> Select()
         {
-            return ISqlDao.SelectAll<BaseTemplates>();
+            return ISqlDao.SelectAll();
         }
         public int Insert(BaseTemplates obj)
         {
@@ -86,13 +84,13 @@ namespace RaltaVio.Business.BaseInfoMng
         }
         public int Update(BaseTemplates obj)
         {
-            int res = ISqlDao.Update<BaseTemplates>(obj);
+            int res = ISqlDao.Update(obj);
             return res;
         }
         public int Delete(BaseTemplates obj)
         {
             int res = 0;
-            res = ISqlDao.Delete<BaseTemplates>(obj.TemplateId);
+            res = ISqlDao.Delete(obj.TemplateId);
             return res;
         }
         #endregion

@@ -37,7 +37,7 @@ namespace RaltaVio.Business.BaseInfoMng
             }
             else
             {
-                companyInfo = Companyinfo.Dr2Obj(dt.Rows[0]   , BaseModel.ColumnNameEnum.DbColumnName);
+                companyInfo = Companyinfo.Dr2Obj(dt.Rows[0]   , BaseModel.ColumnNameEnum.DBName);
             }
             return companyInfo;
         }

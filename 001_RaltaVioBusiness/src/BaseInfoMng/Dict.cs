@@ -9,7 +9,6 @@ using IBatisNet.DataAccess.Exceptions;
 using IBatisNet.DataAccess;
 using IBatisNet.Common;
 using IBatisNet.Common.Exceptions;
-using RaltaVio.FrameWork.Data;
 
 namespace RaltaVio.Business.BaseInfoMng
 {

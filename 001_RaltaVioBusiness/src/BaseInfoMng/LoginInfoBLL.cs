@@ -6,7 +6,6 @@ using IBatisNet.DataMapper;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.DataAccess.BaseInfoMng;
 using RaltaVio.Model.BaseInfoMng;
 
 namespace RaltaVio.Business.BaseInfoMng

@@ -5,7 +5,6 @@ using IBatisNet.DataMapper;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.DataAccess.BaseInfoMng;
 using RaltaVio.Model.BaseInfoMng;
 using RaltaVio.Model.Bus.QueryO;
 using System.Data;

@@ -55,7 +55,7 @@ namespace RaltaVio.Business.BaseInfoMng
                 if (Dict.CacheData[ CacheName.TypeTree] == null)
                 {
                       string sql="select * from Products_Type_Tree";
-                      IList  ilist = ProductsType.Dt2Objs(BaseDictTagBLL.GetInstance().GetDataTable(sql), BaseModel .ColumnNameEnum.DbColumnName);
+                      IList  ilist = ProductsType.Dt2Objs(BaseDictTagBLL.GetInstance().GetDataTable(sql), BaseModel .ColumnNameEnum.DBName);
                        
                        Dict.CacheData[ CacheName.TypeTree] = ilist;
                    }

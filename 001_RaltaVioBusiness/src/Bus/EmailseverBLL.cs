@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using RaltaVio.Model.Bus;
-using RaltaVio.Model.BaseModel;
+using static RaltaVio.Model.BaseModel;
 
 namespace RaltaVio.Business.Bus
 {
@@ -61,7 +61,7 @@ namespace RaltaVio.Business.Bus
             DataTable dt = GetDataTable(sql);
             if (dt != null && dt.Rows.Count > 0)
             {
-                return Emailsever.Dr2Obj(dt.Rows[0], ColumnNameEnum.ColName);
+                return Emailsever.Dr2Obj(dt.Rows[0], ColumnNameEnum.DBName);
             }
             return null;
         }

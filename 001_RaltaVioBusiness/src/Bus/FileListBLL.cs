@@ -124,7 +124,7 @@ namespace RaltaVio.Business.Bus
             sql += " order by Sequence "; //排序字段的值就是整数
 
             DataTable dt = GetDataTable(sql);
-            return ( FileList.Dt2Objs(dt, BaseModel.ColumnNameEnum.DbColumnName)) as ArrayList;
+            return ( FileList.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName)) as ArrayList;
         }
         public bool DeleteProductImg(string  imgFileName ,string  fileListId)  
         {
@@ -177,7 +177,7 @@ namespace RaltaVio.Business.Bus
 
             DataTable dt = GetDataTable(sql);
             //得到对象集合
-            IList oldFileLists = FileList.Dt2Objs(dt, BaseModel.ColumnNameEnum.DbColumnName);
+            IList oldFileLists = FileList.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName);
             foreach (FileList fileList in oldFileLists)
             {
                 

@@ -7,7 +7,6 @@ using IBatisNet.DataMapper;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.DataAccess.Bus;
 using RaltaVio.Model.Bus;
 using RaltaVio.Model.Bus.QueryO;
 

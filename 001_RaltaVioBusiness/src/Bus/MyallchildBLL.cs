@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JalteNix.Framework;
-using JalteNix.Framework.SQL;
 using System.Data;
 using IBatisNet.DataAccess;
 using RaltaVio.Model.Bus;
@@ -138,11 +136,11 @@ namespace RaltaVio.Business.Bus
 
         public Myallchild Get(Myallchild.Key key)
         {
-            return ISqlDao.SelectOne<Myallchild>(key.Seqno);
+            return ISqlDao.SelectOne(key.Seqno);
         }
         public IList<Myallchild> Select()
         {
-            return ISqlDao.SelectAll<Myallchild>();
+            return ISqlDao.SelectAll();
         }
         public int Insert(Myallchild obj)
         {
@@ -159,13 +157,13 @@ namespace RaltaVio.Business.Bus
         }
         public int Update(Myallchild obj)
         {
-            int res = ISqlDao.Update<Myallchild>(obj);
+            int res = ISqlDao.Update(obj);
             return res;
         }
         public int Delete(Myallchild obj)
         {
             int res = 0;
-            res = ISqlDao.Delete<Myallchild>(obj.Seqno);
+            res = ISqlDao.Delete(obj.Seqno);
             return res;
         }
         #endregion

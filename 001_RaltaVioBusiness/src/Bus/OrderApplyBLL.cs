@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JalteNix.Framework;
-using JalteNix.Framework.SQL;
 using System.Data;
 using IBatisNet.DataAccess;
 using RaltaVio.Model.Bus;
@@ -229,11 +227,11 @@ namespace RaltaVio.Business.Bus
 
         public OrderApply Get(OrderApply.Key key)
         {
-            return ISqlDao.SelectOne<OrderApply>(key.OrderApplyId);
+            return ISqlDao.SelectOne(key.OrderApplyId);
         }
         public IList<OrderApply> Select()
         {
-            return ISqlDao.SelectAll<OrderApply>();
+            return ISqlDao.SelectAll();
         }
         public int Insert(OrderApply obj)
         {
@@ -250,13 +248,13 @@ namespace RaltaVio.Business.Bus
         }
         public int Update(OrderApply obj)
         {
-            int res = ISqlDao.Update<OrderApply>(obj);
+            int res = ISqlDao.Update(obj);
             return res;
         }
         public int Delete(OrderApply obj)
         {
             int res = 0;
-            res = ISqlDao.Delete<OrderApply>(obj.OrderApplyId);
+            res = ISqlDao.Delete(obj.OrderApplyId);
             return res;
         }
         #endregion

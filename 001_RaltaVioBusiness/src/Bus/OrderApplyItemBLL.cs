@@ -6,8 +6,7 @@ using IBatisNet.DataMapper;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.Model.BaseModel;
-using RaltaVio.DataAccess.Bus;
+using static RaltaVio.Model.BaseModel;
 using RaltaVio.Model.Bus;
 using RaltaVio.Model.Bus.QueryO;
 using System.Data;
@@ -46,7 +45,7 @@ namespace RaltaVio.Business.Bus
             int.TryParse(orderSeqno, out orderApplyId);
             string strSql = string.Format("select * from Order_Apply_Item where Order_Apply_ID={0} ", orderApplyId);
             DataTable dt = GetDataTable(strSql);
-            return RaltaVio.Model.Bus.OrderApplyItem.Dt2Objs(dt, ColumnNameEnum.DBColumnName);            
+            return RaltaVio.Model.Bus.OrderApplyItem.Dt2Objs(dt, ColumnNameEnum.DBName);            
         }
 
         /// <summary>

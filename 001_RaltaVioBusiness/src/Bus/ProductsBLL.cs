@@ -9,7 +9,7 @@ using RaltaVio.Model;
 
 using IBatisNet.Common;
 using RaltaVio.FrameWork;
-using RaltaVio.Model.BaseModel;
+using static RaltaVio.Model.BaseModel;
 
 namespace RaltaVio.Business.Bus
 {
@@ -86,7 +86,7 @@ namespace RaltaVio.Business.Bus
 
             sql += " order by LasteUpdateDate desc ";
             DataTable dt = GetDataTable(sql);
-            return Products.Dt2Objs(dt, ColumnNameEnum.ColName);
+            return Products.Dt2Objs(dt, ColumnNameEnum.DBName);
         }
 
 
@@ -161,7 +161,7 @@ namespace RaltaVio.Business.Bus
             string sql = "select * from Products where 1=1  and " + scondition;
 
             DataTable dt = GetDataTable(sql);
-            return Products.Dt2Objs(dt, ColumnNameEnum.ColName);
+            return Products.Dt2Objs(dt, ColumnNameEnum.DBName);
 
         }
 

@@ -93,7 +93,7 @@ namespace RaltaVio.Business.Bus
 
                 DataTable dt = GetInstance().GetDataTable(sql);
                 if (dt == null) return null;
-                return ProductsType.Dt2Objs(dt, BaseModel.ColumnNameEnum.DbColumnName);
+                return ProductsType.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName);
         }
         #region 构造函数
         protected ProductsTypeBLL()
@@ -211,7 +211,7 @@ namespace RaltaVio.Business.Bus
         {
             string sql = "select * from Products_Type where Parentid =" + int.Parse(ParentID);
             DataTable dt = GetInstance().GetDataTable(sql);
-            IList ilist = ProductsType.Dt2Objs(dt, BaseModel.ColumnNameEnum.DbColumnName);
+            IList ilist = ProductsType.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName);
             return ilist;
         }
 

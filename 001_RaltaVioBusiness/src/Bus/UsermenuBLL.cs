@@ -7,11 +7,10 @@ using BuildingHtml;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.Model.BaseModel;
+using static RaltaVio.Model.BaseModel;
 using RaltaVio.Model.Bus;
 using RaltaVio.Model.NewsManager;
 using RaltaVio.Model.NewsManager.QueryO;
-using RaltaVio.DataAccess.Bus;
 using System.Text;
 
 namespace RaltaVio.Business.Bus
@@ -82,7 +81,7 @@ namespace RaltaVio.Business.Bus
 
         private void CopyInsert(DataRow dr, string strTo,ref int parentid)
         {
-            Usermenu newModel = RaltaVio.Model.Bus.Usermenu.Dr2Obj(dr, ColumnNameEnum.DBColumnName);
+            Usermenu newModel = RaltaVio.Model.Bus.Usermenu.Dr2Obj(dr, ColumnNameEnum.DBName);
             newModel.Createby = strTo;
             parentid = Insert(newModel);            
         }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using JalteNix.Framework;
-using JalteNix.Framework.SQL;
 using System.Data;
 using IBatisNet.DataAccess;
 using RaltaVio.Model.DownLoadMgnt;
@@ -48,7 +46,7 @@ namespace RaltaVio.Business.DownLoadMgnt
             Hashtable hasTable = new Hashtable();
 
             hasTable.Add("where", sqlwhere);
-            return ISqlDao.Select<DownloadFile>("DownloadFile_GetByCondition", hasTable);
+            return ISqlDao.Select("DownloadFile_GetByCondition", hasTable);
         }
 
         public void DeleteObj(DownloadFile obj)
@@ -110,11 +108,11 @@ namespace RaltaVio.Business.DownLoadMgnt
 
         public DownloadFile Get(DownloadFile.Key key)
         {
-            return ISqlDao.SelectOne<DownloadFile>(key.DownloadFileId);
+            return ISqlDao.SelectOne(key.DownloadFileId);
         }
         public IList<DownloadFile> Select()
         {
-            return ISqlDao.SelectAll<DownloadFile>();
+            return ISqlDao.SelectAll();
         }
         public int Insert(DownloadFile obj)
         {
@@ -131,13 +129,13 @@ namespace RaltaVio.Business.DownLoadMgnt
         }
         public int Update(DownloadFile obj)
         {
-            int res = ISqlDao.Update<DownloadFile>(obj);
+            int res = ISqlDao.Update(obj);
             return res;
         }
         public int Delete(DownloadFile obj)
         {
             int res = 0;
-            res = ISqlDao.Delete<DownloadFile>(obj.DownloadFileId);
+            res = ISqlDao.Delete(obj.DownloadFileId);
             return res;
         }
         #endregion

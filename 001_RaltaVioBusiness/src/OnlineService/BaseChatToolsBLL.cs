@@ -6,8 +6,7 @@ using IBatisNet.DataMapper;
 using RaltaVio.DataAccess;
 using RaltaVio.FrameWork;
 using RaltaVio.Model;
-using RaltaVio.Model.BaseModel;
-using RaltaVio.DataAccess.OnlineService;
+using static RaltaVio.Model.BaseModel;
 using RaltaVio.Model.OnlineService;
 
 namespace RaltaVio.Business.OnlineService
@@ -26,7 +25,7 @@ namespace RaltaVio.Business.OnlineService
             DataTable dt = GetDataTable(strSql);
             if (dt.Rows.Count > 0)
             {
-                return BaseChatTools.Dr2Obj(dt.Rows[0], ColumnNameEnum.DBColumnName);
+                return BaseChatTools.Dr2Obj(dt.Rows[0], ColumnNameEnum.DBName);
             }
             return null;
         }
