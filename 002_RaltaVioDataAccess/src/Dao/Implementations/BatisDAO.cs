@@ -9,7 +9,6 @@ using IBatisNet.DataAccess.Exceptions;
 using System.Data.Common;
 using IBatisNet.DataMapper.Configuration.Statements;
 using IBatisNet.DataMapper.Scope;
-using IBatisNet.DataMapper.SessionStore;
 using IBatisNet.DataMapper.MappedStatements;
 
 namespace RaltaVio.DataAccess.Dao.Implementations
