@@ -8,7 +8,6 @@ using RaltaVio.DataAccess.Dao.Interfaces;
 using IBatisNet.DataAccess.Exceptions;
 using IBatisNet.DataAccess;
 using IBatisNet.Common;
-using IBatisNet.Common.Exceptions;
 
 namespace RaltaVio.Business.BaseInfoMng
 {
