@@ -31,6 +31,26 @@ namespace RaltaVio.Tests
             host.Run(test);
         }
 
+        /// <summary>
+        /// Runs a test that takes one serializable argument (a theory's data).
+        /// </summary>
+        public static void Run<T>(Action<T> test, T argument)
+        {
+            Run(new Call<T> { Test = test, Argument = argument }.Invoke);
+        }
+
+        [Serializable]
+        class Call<T>
+        {
+            public Action<T> Test;
+            public T Argument;
+
+            public void Invoke()
+            {
+                Test(Argument);
+            }
+        }
+
         static void Reset()
         {
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + MapPath("~/App_Data/RaltaVio.db")))
