@@ -155,11 +155,6 @@ namespace IBatisNet.DataAccess
             LocalDaoSession.RollBackTransaction();
         }
 
-        public void CloseConnection()
-        {
-            CloseLocalSession();
-        }
-
         private static void CloseLocalSession()
         {
             SqlMapDaoSession session = t_session;

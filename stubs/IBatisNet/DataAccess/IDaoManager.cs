@@ -17,8 +17,5 @@ namespace IBatisNet.DataAccess
         IDalSession BeginTransaction();
         void CommitTransaction();
         void RollBackTransaction();
-
-        /// <summary>Closes the current thread's session (rolling back an open transaction), if any.</summary>
-        void CloseConnection();
     }
 }
