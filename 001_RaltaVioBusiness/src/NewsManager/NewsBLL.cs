@@ -126,7 +126,7 @@ namespace RaltaVio.Business.NewsManager
             // descending.
             sql += " order by show_idx desc,Lasteupdateby desc ";
             DataTable dt = GetDataTable(sql);
-            return News.Dt2Objs(dt);
+            return News.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName);
         }
 
         /// <summary>
