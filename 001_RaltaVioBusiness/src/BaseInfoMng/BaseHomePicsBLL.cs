@@ -19,7 +19,7 @@ namespace RaltaVio.Business.BaseInfoMng
         {
             if (obj.Filename!=string.Empty)
             {
-                string strFile = HttpContext.Current.Server.MapPath("~/UploadFile/" + obj.Createby + "/Img/" + obj.Filename);
+                string strFile = HttpContext.Current.Server.MapPath("~/UpLoadFile/" + obj.Createby + "/img/" + obj.Filename);
                 if (File.Exists(strFile))
                 {
                     File.Delete(strFile);
