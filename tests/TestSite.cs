@@ -77,7 +77,7 @@ namespace RaltaVio.Tests
             {
                 HttpRuntime.Cache.Remove((string)entry.Key);
             }
-            foreach (string folder in new[] { "~/UpLoadFile", "~/Html", "~/Admin" })
+            foreach (string folder in new[] { "~/UpLoadFile", "~/UploadFile", "~/Html", "~/Admin" })
             {
                 if (Directory.Exists(MapPath(folder)))
                 {
