@@ -194,7 +194,7 @@ namespace RaltaVio.Business.Bus
             IList ilist2 = Dict.TypeTree.ProductsTypeTreeData;
             foreach (ProductsType pType in ilist2)
             {
-                if (typeid != "" && pType.Seqno == int.Parse(typeid))
+                if (typeid != "" && pType.Parentid == int.Parse(typeid))
                 {
                     if ( pType.Level==2)  
                     {

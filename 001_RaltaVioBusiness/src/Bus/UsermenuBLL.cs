@@ -37,7 +37,7 @@ namespace RaltaVio.Business.Bus
         public void DeleteMyMenu(string Username)
         {
             string sql = "delete  from UserMenu  where CreateBy ='" + (Username ?? "").Replace("'", "''") + "'";
-            GetDataTable(sql);
+            Execute(sql);
         }
 
         //COPY一个树
