@@ -36,7 +36,7 @@ namespace RaltaVio.Business.Bus
         public static string  SaveProductImg(HtmlInputFile UploadFile,bool HaveSmall)
         {
             string orgfile = UploadFile.PostedFile.FileName;
-            string bigPngFileName = HttpContext.Current.Server.MapPath(AppContext .UserFileFoder + "/BigImg") ;
+            string bigPngFileName = HttpContext.Current.Server.MapPath(AppContext .UserFileFoder + "/bigimg") ;
             string smallPngFileName = HttpContext.Current.Server.MapPath(AppContext.UserFileFoder + "/smallimg");
 
             if (string.IsNullOrEmpty(orgfile))
@@ -99,12 +99,12 @@ namespace RaltaVio.Business.Bus
 
         public static string  ShowBigImg(string  Finame)
         {
-            return "/UpLoadFile/" + AppContext.CurrentAdministrator.UserName + "/Bigimg/" + Finame;
+            return "/UpLoadFile/" + AppContext.CurrentAdministrator.UserName + "/bigimg/" + Finame;
         }
 
         public static string  ShowSmallImg(string  Finame)
         {
-            return "/UpLoadFile/" + AppContext.CurrentAdministrator.UserName + "/Small/" + Finame;
+            return "/UpLoadFile/" + AppContext.CurrentAdministrator.UserName + "/smallimg/" + Finame;
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace RaltaVio.Business.Bus
             //是否有上传文件并且文件是否存在
             if (obj.Filename != string.Empty)
             {
-                string path = HttpContext.Current.Server.MapPath("~/UploadFile/" + obj.Createby + "/Img/" + obj.Filename);
+                string path = HttpContext.Current.Server.MapPath("~/UpLoadFile/" + obj.Createby + "/img/" + obj.Filename);
                 if (File.Exists(path))
                 {
                     File.Delete(path);

@@ -93,8 +93,7 @@ namespace RaltaVio.Business.Bus
             }
             sql += "order by Create_Date desc,Msg_ID asc";
             DataTable dt = this.GetDataTable(sql);
-            // If Dt2Objs returns any other IList type, the as-cast yields null.
-            return LeaveMsgMgnt.Dt2Objs(dt) as List<LeaveMsgMgnt>;
+            return new List<LeaveMsgMgnt>(System.Linq.Enumerable.Cast<LeaveMsgMgnt>(LeaveMsgMgnt.Dt2Objs(dt, LeaveMsgMgnt.ColumnNameEnum.DBName)));
         }
 
         public LeaveMsgMgnt GetMainLeaveMsgs(int MainId)
