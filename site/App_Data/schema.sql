@@ -293,8 +293,8 @@ CREATE TABLE Order_Apply_Item (
     Product_ID INTEGER,
     Product_Name TEXT,
     Count INTEGER,
-    Unit_Price REAL,
-    Tatol REAL,
+    Unit_Price DOUBLE,
+    Tatol DOUBLE,
     Vaild INTEGER,
     Create_Date DATETIME,
     Laste_Update_Date DATETIME
@@ -306,7 +306,7 @@ CREATE TABLE PaymentApi (
     Logo TEXT,
     ReturnUrl TEXT,
     RequestUrl TEXT,
-    Fee REAL,
+    Fee DOUBLE,
     CurrencyType TEXT,
     Code TEXT,
     ConfigUrl TEXT
@@ -318,9 +318,9 @@ CREATE TABLE Products (
     Descr TEXT,
     feature TEXT,
     ShortDescr TEXT,
-    price REAL,
-    Nowprice REAL,
-    Sore REAL,
+    price DOUBLE,
+    Nowprice DOUBLE,
+    Sore DOUBLE,
     KeyWord TEXT,
     Isfirst INTEGER,
     Level INTEGER,
@@ -333,7 +333,7 @@ CREATE TABLE Products (
     Img_Smaill_Path TEXT,
     File_List_ID INTEGER,
     Code TEXT,
-    Mail_Price REAL,
+    Mail_Price DOUBLE,
     Stocks INTEGER
 );
 CREATE TABLE Products_Type (

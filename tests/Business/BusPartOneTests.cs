@@ -197,7 +197,7 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal(
                     "【u3 2024-05-01 11:00:】<a href=\"#\" onclick=\"Replayto('" + later.MsgId + "')\">回复</a><BR>stock?<BR><BR>"
                     + "【u2 2024-05-01 10:00:】<a href=\"#\" onclick=\"Replayto('" + first.MsgId + "')\">回复</a><BR>&lt;b&gt;price?&lt;/b&gt;<BR><BR>"
-                    + "<div class='divReply'>【u1 2024-05-01 10:00:】<BR>10<BR><BR>【u2 2024-05-01 10:00:】<BR>ok<BR><BR>",
+                    + "<div class='divReply'>【u1 2024-05-01 10:00:】<BR>10<BR><BR>【u2 2024-05-01 10:00:】<BR>ok<BR><BR></div>",
                     bll.GetMsgsHtml(LeaveMsgKeyType.Prdt, prdt));
 
                 Assert.Equal("<b>price?</b>", bll.GetMainLeaveMsgs(first.Mainid).MsgContent);

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Web.UI.WebControls;
 using System.Xml;
+using RaltaVio.Business.BaseInfoMng;
 using RaltaVio.Business.Bus;
 using RaltaVio.Business.NewsManager;
 using RaltaVio.Model.Bus;
@@ -112,7 +113,7 @@ namespace RaltaVio.Tests.Business
                 bll.Submit(new List<OrderApplyItem> { Item(8, pen.Seqno, "Pen", 1) }, "8");
 
                 OrderApplyItem item = Assert.Single(bll.SearchByOrderSeqno("7").Cast<OrderApplyItem>());
-                Assert.Equal(new object[] { "Pen", 4, 7 }, new object[] { item.ProductName, item.Count, item.OrderApplyId });
+                Assert.Equal(new object[] { "Pen", 4, 7, 19.99, 79.96 }, new object[] { item.ProductName, item.Count, item.OrderApplyId, item.UnitPrice, item.Tatol });
                 Assert.Equal("Pen", Assert.Single(bll.SearchOrderItemByOrderId(8).Rows.Cast<DataRow>())["Product_Name"]);
                 Assert.Equal(5, ProductsBLL.GetInstance().Get(new Products.Key(pen.Seqno)).Stocks);
             });
@@ -141,14 +142,14 @@ namespace RaltaVio.Tests.Business
             TestSite.Run(() =>
             {
                 PaymentapiBLL bll = PaymentapiBLL.GetInstance();
-                Paymentapi ali = new Paymentapi { Name = "Alipay", Code = "ali", Fee = 0.5 };
+                Paymentapi ali = new Paymentapi { Name = "Alipay", Code = "ali", Fee = 0.6 };
                 Assert.True(bll.Subimt(ali));
                 ali.Name = "Alipay O'Neil";
                 Assert.True(bll.Subimt(ali));
                 Assert.True(bll.Subimt(new Paymentapi { Name = "Bank", Code = "bank" }));
 
                 Assert.Equal("ali", Assert.Single(bll.Search("y O'N").Rows.Cast<DataRow>())["Code"]);
-                Assert.Equal("Alipay O'Neil", bll.GetPaymentapiByCode("ali").Name);
+                Assert.Equal(new object[] { "Alipay O'Neil", 0.6 }, new object[] { bll.GetPaymentapiByCode("ali").Name, bll.GetPaymentapiByCode("ali").Fee });
                 Assert.Null(bll.GetPaymentapiByCode("o'x"));
                 DropDownList list = new DropDownList();
                 bll.BindData(list);
@@ -171,13 +172,14 @@ namespace RaltaVio.Tests.Business
                 TestSite.SignIn("u1");
                 ProductsType pens = SubmitType("Pens", 0, 1);
                 ProductsBLL bll = ProductsBLL.GetInstance();
-                Products p = new Products { Title = "Red pen", Type = pens.Seqno, Descr = "<p>red</p>", Licd = 2052 };
+                Products p = new Products { Title = "Red pen", Type = pens.Seqno, Descr = "<p>red</p>", Licd = 2052, Price = 19.99, MailPrice = 0.6 };
                 int id = bll.Submit(p, new ArrayList { Picture("b.png", 2), Picture("a.png", 1) }, null);
                 bll.Submit(new Products { Title = "Blue pen", Type = pens.Seqno, Licd = 2052 }, new ArrayList(), null);
 
                 Assert.Equal(p.Seqno, id);
                 Products stored = bll.Get(new Products.Key(id));
                 Assert.Equal(new[] { id.ToString(), "u1", "u1" }, new[] { stored.Code, stored.Createby, stored.Lasteupdateby });
+                Assert.Equal(new[] { 19.99, 0.6 }, new[] { stored.Price, stored.MailPrice });
                 Assert.Equal(2, FileListBLL.GetInstance().GetFilesByProductId(id.ToString(), RaltaVio.FrameWork.FileType.产品图片).Count);
                 Assert.Contains("<p>red</p>", File.ReadAllText(TestSite.MapPath("~/Html/u1/Add_" + id + ".htm")));
                 Assert.Equal(AppContext.ImgUpLoadShowPath + "a.png", ProductsBLL.GetOnePic(id.ToString()));
@@ -305,8 +307,10 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal(new[] { b.Seqno, d.Seqno }, ParentsOf(c));
                 Assert.Equal("D～B～C", bll.GetPathName(c.Seqno.ToString()));
 
+                Assert.Equal("B", Dict.TypeTree[b.Seqno].Title);
                 bll.DeleteTreeProductType(d.Seqno);
                 Assert.Equal("A", Assert.Single(bll.Select()).Title);
+                Assert.Null(Dict.TypeTree[b.Seqno]);
             });
         }
 
@@ -545,7 +549,7 @@ namespace RaltaVio.Tests.Business
 
         static OrderApplyItem Item(int order, int product, string name, int count)
         {
-            return new OrderApplyItem { OrderApplyId = order, ProductId = product, ProductName = name, Count = count, UnitPrice = 1, Tatol = count, Vaild = 1 };
+            return new OrderApplyItem { OrderApplyId = order, ProductId = product, ProductName = name, Count = count, UnitPrice = 19.99, Tatol = count * 19.99, Vaild = 1 };
         }
 
         static Usermenu StoreMenu(string user, string title, int parent, string url)

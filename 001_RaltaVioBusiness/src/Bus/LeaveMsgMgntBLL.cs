@@ -111,7 +111,7 @@ namespace RaltaVio.Business.Bus
         /// <summary>
         /// Relies on the order from GetLeaveMsgs: each first message followed by its replies.
         /// ptmpid holds the previous message's ParentId, so the first reply opens the reply div and
-        /// the next first message closes it.
+        /// the next first message closes it, or the end of the list when the last message is a reply.
         /// </summary>
         public string GetMsgsHtml(LeaveMsgKeyType keyType, string keyValue)
         {
@@ -148,6 +148,10 @@ namespace RaltaVio.Business.Bus
                     sb.Append("<BR>");
                 }
                 ptmpid = l.ParentId;
+            }
+            if (ptmpid != 0)
+            {
+                sb.Append("</div>");
             }
             return sb.ToString();
         }

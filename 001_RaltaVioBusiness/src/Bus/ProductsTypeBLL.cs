@@ -22,6 +22,7 @@ namespace RaltaVio.Business.Bus
             string sql = "delete from  Products_Type where Seqno in( select Mychildid from MyAllChild where Mainid={0} and type='{1}') or  Seqno={0} ";
             sql = string.Format(sql, seqno, ParentType.TreeType.ToString("d"));
             Execute(sql);
+            Dict.TypeTree.ClearCache();
         }
         public void BindProductType(ListControl listControl,string parentsId)
         {
