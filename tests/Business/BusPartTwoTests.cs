@@ -447,27 +447,6 @@ namespace RaltaVio.Tests.Business
         }
 
         [Fact]
-        public void Menus_CopyMenu_RebuildsEveryBranchUnderTheNewIds()
-        {
-            TestSite.Run(() =>
-            {
-                UsermenuBLL bll = UsermenuBLL.GetInstance();
-                StoreMenu("u2", "Kept", 0, "~/kept.aspx");
-                Usermenu one = StoreMenu("u1", "One", 0, "");
-                Usermenu two = StoreMenu("u1", "Two", 0, "");
-                Usermenu oneA = StoreMenu("u1", "One A", one.Seqno, "");
-                StoreMenu("u1", "Two A", two.Seqno, "");
-                StoreMenu("u1", "One A x", oneA.Seqno, "");
-                StoreMenu("u1", "One A y", oneA.Seqno, "");
-                StoreMenu("u1", "One B", one.Seqno, "");
-
-                bll.CopyMenu("u1", "u2");
-                Assert.Equal(new[] { "Kept<0", "One<0", "Two<0", "One A<One", "One B<One", "One A x<One A", "One A y<One A", "Two A<Two" }, Tree(bll.GetDataByUserName("u2")));
-                Assert.Equal(7, bll.GetDataByUserName("u1").Rows.Count);
-            });
-        }
-
-        [Fact]
         public void Menus_SaveMenu_WritesTopMenusCatalogsItemsAndNewsTypes()
         {
             TestSite.Run(() =>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using System.Data;
 using System.Reflection;
-using RaltaVio.Model;
 using Xunit;
 
 namespace RaltaVio.Tests.Business
@@ -56,14 +54,12 @@ namespace RaltaVio.Tests.Business
             Type modelType = bllType.BaseType.GetGenericArguments()[0];
             Type keyType = modelType.GetNestedType("Key");
             PropertyInfo keyProperty = modelType.GetProperty(keyType.GetProperties()[0].Name);
-            DataTable columns = (DataTable)modelType.GetMethod("CreateDataTable", new[] { typeof(BaseModel.ColumnNameEnum) })
-                .Invoke(null, new object[] { BaseModel.ColumnNameEnum.PropertyName });
+            PropertyInfo[] properties = modelType.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 
             object record = Activator.CreateInstance(modelType);
             PropertyInfo text = null;
-            foreach (DataColumn column in columns.Columns)
+            foreach (PropertyInfo property in properties)
             {
-                PropertyInfo property = modelType.GetProperty(column.ColumnName);
                 if (property != keyProperty)
                 {
                     property.SetValue(record, SampleValue(property.PropertyType, property.Name));
@@ -78,9 +74,8 @@ namespace RaltaVio.Tests.Business
             int id = (int)keyProperty.GetValue(record);
             Assert.True(id > 0, "Insert sets the new key");
             object stored = Invoke(bll, "Get", Activator.CreateInstance(keyType, id));
-            foreach (DataColumn column in columns.Columns)
+            foreach (PropertyInfo property in properties)
             {
-                PropertyInfo property = modelType.GetProperty(column.ColumnName);
                 Assert.Equal(property.GetValue(record), property.GetValue(stored));
             }
             Assert.Single((IList)Invoke(bll, "Select"));

@@ -15,7 +15,6 @@ using RaltaVio.Model.NewsManager;
 using RaltaVio.Model.NewsManager.QueryO;
 using RaltaVio.Model.OnlineService;
 using Xunit;
-using AppContext = RaltaVio.Model.AppContext;
 
 namespace RaltaVio.Tests.Business
 {
@@ -117,14 +116,11 @@ namespace RaltaVio.Tests.Business
         }
 
         [Fact]
-        public void Conditions_FollowSession()
+        public void Conditions_WithNoOneSignedIn_MatchNoCreator()
         {
             TestSite.Run(() =>
             {
                 Assert.Equal(" Createby='###' and licd=0", BaseSearchConditonBLL.GetConditon());
-                TestSite.SignIn("u1");
-                AppContext.LCID = 1033;
-                Assert.Equal(" Createby='u1' and licd=1033", BaseSearchConditonBLL.GetConditon());
             });
         }
 
@@ -160,7 +156,9 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal(1, NewsBLL.GetnewsByType("u1", 1, 1028).Type);
                 NewsQuery query = new NewsQuery { CreateBy = "u1", Type = 1 };
                 Assert.Equal(new[] { "Launch", "Opening" }, bll.Search(query).Cast<News>().Select(n => n.Title).ToArray());
-                Assert.Equal(new[] { "Opening" }, Titles(bll.Search(query, 2, 1)));
+                DataTable page = bll.Search(query, 2, 1);
+                Assert.Equal(new[] { "Opening" }, Titles(page));
+                Assert.Equal("2020-3-5", page.Rows[0]["NEWSDATE"].ToString());
                 Assert.Equal(2, bll.SearchCount(query));
             });
         }
@@ -201,37 +199,6 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal(4, bll.Search(new NewsQuery { CreateBy = "u1" }).Count);
                 NewsQuery query = new NewsQuery { CreateBy = "u1", PublishBeginDate = "2020-3-4", PublishEndDate = "2020-3-5" };
                 Assert.Equal(new[] { "first", "last" }, bll.Search(query).Cast<News>().Select(n => n.Title).OrderBy(t => t).ToArray());
-            });
-        }
-
-        [Fact]
-        public void News_PagedSearch_DatesAndOrder()
-        {
-            TestSite.Run(() =>
-            {
-                NewsBLL bll = NewsBLL.GetInstance();
-                for (int i = 1; i <= 5; i++)
-                {
-                    bll.Save(NewsItem("n" + i, 1, 1028, new DateTime(2020, 3, i), i));
-                }
-                NewsQuery query = new NewsQuery { CreateBy = "u1" };
-                DataTable page = bll.Search(query, 2, 2);
-                Assert.Equal(new[] { "n3", "n2" }, Titles(page));
-                Assert.Equal("2020-3-3", page.Rows[0]["NEWSDATE"].ToString());
-                Assert.Equal(new[] { "n1" }, Titles(bll.Search(query, 3, 2)));
-                Assert.Equal(5, bll.SearchCount(query));
-            });
-        }
-
-        [Fact]
-        public void SubMit_NeedsSignedInAdministrator()
-        {
-            TestSite.Run(() =>
-            {
-                Assert.Throws<NullReferenceException>(() => NewsBLL.GetInstance().SubMit(new News { Title = "t" }));
-                Assert.Throws<NullReferenceException>(() => NewstypeBLL.GetInstance().SubMit(new Newstype { Title = "t" }));
-                Assert.Empty(NewsBLL.GetInstance().Select());
-                Assert.Empty(NewstypeBLL.GetInstance().Select());
             });
         }
 

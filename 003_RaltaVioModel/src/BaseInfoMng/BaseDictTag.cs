@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 namespace RaltaVio.Model.BaseInfoMng
 {
@@ -12,11 +11,6 @@ namespace RaltaVio.Model.BaseInfoMng
 		public BaseDictTag()
 		{
 			MarkNew();
-		}
-
-		public BaseDictTag GetOldValue()
-		{
-			return OldValue as BaseDictTag;
 		}
 
 		#region Properties
@@ -41,33 +35,6 @@ namespace RaltaVio.Model.BaseInfoMng
 			set { if (!string.Equals(m_TagValue, value)) { m_TagValue = value; MarkUpdated(); } }
 		}
 		#endregion
-
-		#region Serializers
-		public static DataTable CreateDataTable(ColumnNameEnum cne)
-		{
-			DataTable dt = new DataTable();
-			bool db = cne == ColumnNameEnum.DBName;
-			dt.Columns.Add(db ? "Base_Dict_Tag_ID" : "BaseDictTagId", typeof(int));
-			dt.Columns.Add(db ? "Tag_Name" : "TagName", typeof(string));
-			dt.Columns.Add(db ? "Tag_Value" : "TagValue", typeof(string));
-			return dt;
-		}
-		#endregion
-
-		/// <summary>
-		/// Restores every field from the BeginEdit snapshot through the setters, then drops it.
-		/// </summary>
-		public override void CancelEdit()
-		{
-			BaseDictTag o = OldValue as BaseDictTag;
-			if (o != null)
-			{
-				BaseDictTagId = o.BaseDictTagId;
-				TagName = o.TagName;
-				TagValue = o.TagValue;
-				OldValue = null;
-			}
-		}
 
 		#region Key
 		public sealed class Key

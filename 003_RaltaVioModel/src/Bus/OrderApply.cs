@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 namespace RaltaVio.Model.Bus
 {
@@ -12,11 +11,6 @@ namespace RaltaVio.Model.Bus
 		public OrderApply()
 		{
 			MarkNew();
-		}
-
-		public OrderApply GetOldValue()
-		{
-			return OldValue as OrderApply;
 		}
 
 		#region Properties
@@ -69,41 +63,6 @@ namespace RaltaVio.Model.Bus
 			set { if (!m_LastUpdateDate.Equals(value)) { m_LastUpdateDate = value; MarkUpdated(); } }
 		}
 		#endregion
-
-		#region Serializers
-		public static DataTable CreateDataTable(ColumnNameEnum cne)
-		{
-			DataTable dt = new DataTable();
-			bool db = cne == ColumnNameEnum.DBName;
-			dt.Columns.Add(db ? "Order_Apply_ID" : "OrderApplyId", typeof(int));
-			dt.Columns.Add(db ? "Order_NO" : "OrderNo", typeof(string));
-			dt.Columns.Add(db ? "Order_Status" : "OrderStatus", typeof(int));
-			dt.Columns.Add(db ? "Product_Seller" : "ProductSeller", typeof(string));
-			dt.Columns.Add(db ? "Res_User_NO" : "ResUserNo", typeof(string));
-			dt.Columns.Add(db ? "Create_Date" : "CreateDate", typeof(DateTime));
-			dt.Columns.Add(db ? "Last_Update_Date" : "LastUpdateDate", typeof(DateTime));
-			return dt;
-		}
-		#endregion
-
-		/// <summary>
-		/// Restores every field from the BeginEdit snapshot through the setters, then drops it.
-		/// </summary>
-		public override void CancelEdit()
-		{
-			OrderApply o = OldValue as OrderApply;
-			if (o != null)
-			{
-				OrderApplyId = o.OrderApplyId;
-				OrderNo = o.OrderNo;
-				OrderStatus = o.OrderStatus;
-				ProductSeller = o.ProductSeller;
-				ResUserNo = o.ResUserNo;
-				CreateDate = o.CreateDate;
-				LastUpdateDate = o.LastUpdateDate;
-				OldValue = null;
-			}
-		}
 
 		#region Key
 		public sealed class Key

@@ -15,11 +15,6 @@ namespace RaltaVio.Model.Bus
 			MarkNew();
 		}
 
-		public OrderApplyItem GetOldValue()
-		{
-			return OldValue as OrderApplyItem;
-		}
-
 		#region Properties
 		private int m_OrderApplyItemId = 0;
 		public int OrderApplyItemId
@@ -93,25 +88,8 @@ namespace RaltaVio.Model.Bus
 		#endregion
 
 		#region Serializers
-		public static DataTable CreateDataTable(ColumnNameEnum cne)
-		{
-			DataTable dt = new DataTable();
-			bool db = cne == ColumnNameEnum.DBName;
-			dt.Columns.Add(db ? "Order_Apply_Item_ID" : "OrderApplyItemId", typeof(int));
-			dt.Columns.Add(db ? "Order_Apply_ID" : "OrderApplyId", typeof(int));
-			dt.Columns.Add(db ? "Product_ID" : "ProductId", typeof(int));
-			dt.Columns.Add(db ? "Product_Name" : "ProductName", typeof(string));
-			dt.Columns.Add("Count", typeof(int));
-			dt.Columns.Add(db ? "Unit_Price" : "UnitPrice", typeof(double));
-			dt.Columns.Add("Tatol", typeof(double));
-			dt.Columns.Add("Vaild", typeof(int));
-			dt.Columns.Add(db ? "Create_Date" : "CreateDate", typeof(DateTime));
-			dt.Columns.Add(db ? "Laste_Update_Date" : "LasteUpdateDate", typeof(DateTime));
-			return dt;
-		}
-
 		/// <summary>
-		/// Reads the columns that CreateDataTable(cne) names. DBNull leaves a field's default.
+		/// Reads the columns of the naming cne gives. DBNull leaves a field's default.
 		/// </summary>
 		public static OrderApplyItem Dr2Obj(DataRow dr, ColumnNameEnum cne)
 		{
@@ -149,28 +127,6 @@ namespace RaltaVio.Model.Bus
 			return list;
 		}
 		#endregion
-
-		/// <summary>
-		/// Restores every field from the BeginEdit snapshot through the setters, then drops it.
-		/// </summary>
-		public override void CancelEdit()
-		{
-			OrderApplyItem o = OldValue as OrderApplyItem;
-			if (o != null)
-			{
-				OrderApplyItemId = o.OrderApplyItemId;
-				OrderApplyId = o.OrderApplyId;
-				ProductId = o.ProductId;
-				ProductName = o.ProductName;
-				Count = o.Count;
-				UnitPrice = o.UnitPrice;
-				Tatol = o.Tatol;
-				Vaild = o.Vaild;
-				CreateDate = o.CreateDate;
-				LasteUpdateDate = o.LasteUpdateDate;
-				OldValue = null;
-			}
-		}
 
 		#region Key
 		public sealed class Key

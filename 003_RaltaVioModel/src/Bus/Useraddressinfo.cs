@@ -14,11 +14,6 @@ namespace RaltaVio.Model.Bus
 			MarkNew();
 		}
 
-		public Useraddressinfo GetOldValue()
-		{
-			return OldValue as Useraddressinfo;
-		}
-
 		#region Properties
 		private int m_Seqno = 0;
 		public int Seqno
@@ -64,22 +59,8 @@ namespace RaltaVio.Model.Bus
 		#endregion
 
 		#region Serializers
-		public static DataTable CreateDataTable(ColumnNameEnum cne)
-		{
-			DataTable dt = new DataTable();
-			bool db = cne == ColumnNameEnum.DBName;
-			dt.Columns.Add("Seqno", typeof(int));
-			dt.Columns.Add(db ? "Res_User_NO" : "ResUserNo", typeof(string));
-			dt.Columns.Add("Receiver", typeof(string));
-			dt.Columns.Add("Address", typeof(string));
-			dt.Columns.Add(db ? "Post_Code" : "PostCode", typeof(string));
-			dt.Columns.Add("Phone", typeof(string));
-			return dt;
-		}
-
 		/// <summary>
-		/// Reads the database columns that CreateDataTable(ColumnNameEnum.DBName) names. DBNull leaves a
-		/// field's default.
+		/// Reads the database columns. DBNull leaves a field's default.
 		/// </summary>
 		public static Useraddressinfo Dr2Obj(DataRow dr)
 		{
@@ -98,24 +79,6 @@ namespace RaltaVio.Model.Bus
 			return o;
 		}
 		#endregion
-
-		/// <summary>
-		/// Restores every field from the BeginEdit snapshot through the setters, then drops it.
-		/// </summary>
-		public override void CancelEdit()
-		{
-			Useraddressinfo o = OldValue as Useraddressinfo;
-			if (o != null)
-			{
-				Seqno = o.Seqno;
-				ResUserNo = o.ResUserNo;
-				Receiver = o.Receiver;
-				Address = o.Address;
-				PostCode = o.PostCode;
-				Phone = o.Phone;
-				OldValue = null;
-			}
-		}
 
 		#region Key
 		public sealed class Key

@@ -5,11 +5,6 @@ namespace IBatisNet.Common
 {
     public interface IDalSession
     {
-        IDbConnection Connection { get; }
-
-        /// <summary>The open transaction, or null.</summary>
-        IDbTransaction Transaction { get; }
-
         void BeginTransaction();
         void CommitTransaction();
         void RollBackTransaction();

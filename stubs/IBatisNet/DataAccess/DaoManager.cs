@@ -4,12 +4,11 @@
 //     <sqlMaps><sqlMap file="path relative to this file's folder" /></sqlMaps>
 //     <daos><dao interface="type name" implementation="type name" /></daos>
 //   </daoConfig>
-// An open generic interface (IBatisDao`1) serves every closed type with the same arguments of its
-// (open generic) implementation.
+// Each <dao> pairs an open generic interface (IBatisDao`1) with its open generic implementation; every
+// closed type of the interface gets the implementation closed with the same arguments.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Xml;
 using IBatisNet.Common;
 using IBatisNet.DataAccess.DaoSessionHandlers;
@@ -36,12 +35,8 @@ namespace IBatisNet.DataAccess
             document.Load(configFile);
             XmlElement root = document.DocumentElement;
             XmlElement provider = root["provider"];
-            if (provider == null)
-            {
-                throw new DataAccessException("No <provider> in " + configFile, null);
-            }
-            ConnectionType = ResolveType(provider.GetAttribute("connectionClass"));
-            DataAdapterType = ResolveType(provider.GetAttribute("dataAdapterClass"));
+            ConnectionType = Type.GetType(provider.GetAttribute("connectionClass"), true);
+            DataAdapterType = Type.GetType(provider.GetAttribute("dataAdapterClass"), true);
             ConnectionString = provider.GetAttribute("connectionString");
 
             SqlMapper = new SqlMapper(this);
@@ -52,8 +47,8 @@ namespace IBatisNet.DataAccess
             }
             foreach (XmlElement dao in root.SelectNodes("daos/dao"))
             {
-                m_implementations[ResolveType(dao.GetAttribute("interface"))] =
-                    ResolveType(dao.GetAttribute("implementation"));
+                m_implementations[Type.GetType(dao.GetAttribute("interface"), true)] =
+                    Type.GetType(dao.GetAttribute("implementation"), true);
             }
         }
 
@@ -62,10 +57,7 @@ namespace IBatisNet.DataAccess
         internal string ConnectionString { get; private set; }
         internal SqlMapper SqlMapper { get; private set; }
 
-        /// <summary>
-        /// Reads the dao.config file and makes it the configured manager. Calling it again replaces the
-        /// manager; every thread's session of the old one is closed (here) or reopened (on its next use).
-        /// </summary>
+        /// <summary>Reads the dao.config file and makes it the configured manager.</summary>
         public static void Configure(string configFile)
         {
             string path = Path.GetFullPath(configFile);
@@ -78,7 +70,6 @@ namespace IBatisNet.DataAccess
             {
                 throw new DataAccessException("Can't configure the DaoManager from " + path + ": " + e.Message, e);
             }
-            CloseLocalSession();
             s_instance = manager;
         }
 
@@ -105,17 +96,8 @@ namespace IBatisNet.DataAccess
                 IDao dao;
                 if (!m_daos.TryGetValue(daoInterface, out dao))
                 {
-                    Type implementation;
-                    if (!m_implementations.TryGetValue(daoInterface, out implementation))
-                    {
-                        if (!daoInterface.IsGenericType ||
-                            !m_implementations.TryGetValue(daoInterface.GetGenericTypeDefinition(), out implementation))
-                        {
-                            throw new DataAccessException("No DAO is registered for " + daoInterface, null);
-                        }
-                        implementation = implementation.MakeGenericType(daoInterface.GetGenericArguments());
-                    }
-                    dao = (IDao)Activator.CreateInstance(implementation);
+                    Type implementation = m_implementations[daoInterface.GetGenericTypeDefinition()];
+                    dao = (IDao)Activator.CreateInstance(implementation.MakeGenericType(daoInterface.GetGenericArguments()));
                     m_daos.Add(daoInterface, dao);
                 }
                 return dao;
@@ -127,9 +109,8 @@ namespace IBatisNet.DataAccess
             get
             {
                 SqlMapDaoSession session = t_session;
-                if (session == null || session.DaoManager != this || !session.IsOpen)
+                if (session == null)
                 {
-                    CloseLocalSession();
                     session = new SqlMapDaoSession(this);
                     session.Open();
                     t_session = session;
@@ -153,36 +134,6 @@ namespace IBatisNet.DataAccess
         public void RollBackTransaction()
         {
             LocalDaoSession.RollBackTransaction();
-        }
-
-        private static void CloseLocalSession()
-        {
-            SqlMapDaoSession session = t_session;
-            t_session = null;
-            if (session != null)
-            {
-                session.Close();
-            }
-        }
-
-        /// <summary>Type.GetType, falling back to the assemblies already loaded.</summary>
-        internal static Type ResolveType(string name)
-        {
-            Type type = Type.GetType(name, false);
-            if (type == null)
-            {
-                string typeName = name.Split(',')[0].Trim();
-                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    type = assembly.GetType(typeName, false);
-                    if (type != null)
-                    {
-                        return type;
-                    }
-                }
-                throw new DataAccessException("Type not found: '" + name + "'", null);
-            }
-            return type;
         }
     }
 }

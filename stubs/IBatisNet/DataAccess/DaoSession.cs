@@ -22,36 +22,11 @@ namespace IBatisNet.DataAccess
             get { return m_manager; }
         }
 
-        public IDbConnection Connection
-        {
-            get { return m_connection; }
-        }
-
-        public IDbTransaction Transaction
-        {
-            get { return m_transaction; }
-        }
-
-        internal bool IsOpen
-        {
-            get { return m_connection != null && m_connection.State == ConnectionState.Open; }
-        }
-
         internal void Open()
         {
             m_connection = (IDbConnection)Activator.CreateInstance(m_manager.ConnectionType);
             m_connection.ConnectionString = m_manager.ConnectionString;
             m_connection.Open();
-        }
-
-        internal void Close()
-        {
-            RollBackTransaction();
-            if (m_connection != null)
-            {
-                m_connection.Dispose();
-                m_connection = null;
-            }
         }
 
         public void BeginTransaction()

@@ -20,7 +20,7 @@ namespace IBatisNet.DataMapper
         /// <summary>The first row, or default(T).</summary>
         T QueryForObject<T>(string statementName, object parameterObject);
 
-        /// <summary>The first row of a select; other statements are executed and give null.</summary>
+        /// <summary>Executes a statement that returns no rows; gives null.</summary>
         object QueryForObject(string statementName, object parameterObject);
 
         /// <summary>Runs the insert, then its selectKey: that key (an int) is set on keyProperty and returned.

@@ -12,9 +12,7 @@ namespace IBatisNet.DataMapper
     {
         internal static bool IsScalar(Type type)
         {
-            type = Nullable.GetUnderlyingType(type) ?? type;
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) ||
-                type == typeof(DateTime) || type == typeof(Guid) || type == typeof(byte[]);
+            return type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
         }
 
         /// <summary>The public instance property of that name, its exact case first.</summary>
@@ -49,18 +47,7 @@ namespace IBatisNet.DataMapper
             IDictionary map = parameterObject as IDictionary;
             if (map != null)
             {
-                if (map.Contains(name))
-                {
-                    return map[name];
-                }
-                foreach (DictionaryEntry entry in map)
-                {
-                    if (string.Equals(entry.Key as string, name, StringComparison.OrdinalIgnoreCase))
-                    {
-                        return entry.Value;
-                    }
-                }
-                return null;
+                return map[name];
             }
             if (IsScalar(parameterObject.GetType()))
             {
@@ -74,15 +61,9 @@ namespace IBatisNet.DataMapper
             return property.GetValue(parameterObject, null);
         }
 
-        /// <summary>Sets a dictionary's key or an object's property (converting the value).</summary>
+        /// <summary>Sets an object's property (converting the value).</summary>
         internal static void SetValue(object target, string name, object value)
         {
-            IDictionary map = target as IDictionary;
-            if (map != null)
-            {
-                map[name] = value;
-                return;
-            }
             PropertyInfo property = FindProperty(target.GetType(), name);
             if (property == null)
             {
@@ -93,30 +74,11 @@ namespace IBatisNet.DataMapper
 
         internal static object ConvertValue(object value, Type type)
         {
-            Type target = Nullable.GetUnderlyingType(type) ?? type;
-            if (target.IsInstanceOfType(value))
+            if (type.IsInstanceOfType(value))
             {
                 return value;
             }
-            string text = value as string;
-            if (target.IsEnum)
-            {
-                return text != null ? Enum.Parse(target, text, true) : Enum.ToObject(target, value);
-            }
-            if (text != null && target == typeof(DateTime))
-            {
-                return DateTime.Parse(text, CultureInfo.InvariantCulture);
-            }
-            if (text != null && target == typeof(bool))
-            {
-                bool result;
-                return bool.TryParse(text, out result) ? result : Convert.ToInt64(text, CultureInfo.InvariantCulture) != 0;
-            }
-            if (target == typeof(Guid))
-            {
-                return new Guid(value.ToString());
-            }
-            return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+            return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
     }
 }

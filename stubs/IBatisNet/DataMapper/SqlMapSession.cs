@@ -5,9 +5,6 @@ namespace IBatisNet.DataMapper
     {
         public SqlMapSession(ISqlMapper sqlMapper)
         {
-            SqlMapper = sqlMapper;
         }
-
-        public ISqlMapper SqlMapper { get; private set; }
     }
 }

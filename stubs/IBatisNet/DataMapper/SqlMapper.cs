@@ -34,10 +34,6 @@ namespace IBatisNet.DataMapper
                 if (node is XmlElement)
                 {
                     Statement statement = new Statement((XmlElement)node);
-                    if (m_statements.ContainsKey(statement.Id))
-                    {
-                        throw new DataAccessException("Statement " + statement.Id + " is defined twice (" + path + ")", null);
-                    }
                     m_statements.Add(statement.Id, new MappedStatement(statement));
                 }
             }
@@ -76,7 +72,7 @@ namespace IBatisNet.DataMapper
                     }
                     while ((maxResults < 0 || list.Count < maxResults) && reader.Read())
                     {
-                        list.Add((T)MapRow(reader, statement.ResultClass ?? typeof(T)));
+                        list.Add((T)MapRow(reader, statement.ResultClass));
                     }
                 }
                 return list;
@@ -91,10 +87,6 @@ namespace IBatisNet.DataMapper
 
         public object QueryForObject(string statementName, object parameterObject)
         {
-            if (((Statement)GetMappedStatement(statementName).Statement).Kind == "select")
-            {
-                return QueryForObject<object>(statementName, parameterObject);
-            }
             Run(statementName, statement => Execute(statement.Sql, parameterObject));
             return null;
         }
@@ -171,19 +163,10 @@ namespace IBatisNet.DataMapper
             return command;
         }
 
-        /// <summary>A scalar type (or object) takes the first column; a class gets each column on the
-        /// property of that name (any case); DBNull leaves the property as it is.</summary>
+        /// <summary>Each column goes on the property of that name (any case); DBNull leaves the property
+        /// as it is.</summary>
         private static object MapRow(IDataRecord record, Type type)
         {
-            if (type == typeof(object) || PropertyAccess.IsScalar(type))
-            {
-                object value = record.GetValue(0);
-                if (value is DBNull)
-                {
-                    return type.IsValueType ? Activator.CreateInstance(type) : null;
-                }
-                return PropertyAccess.ConvertValue(value, type);
-            }
             object result = Activator.CreateInstance(type);
             for (int i = 0; i < record.FieldCount; i++)
             {

@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
-using IBatisNet.DataAccess;
-using IBatisNet.DataAccess.Exceptions;
 using IBatisNet.DataMapper.MappedStatements;
 using IBatisNet.DataMapper.Scope;
 
@@ -25,13 +23,8 @@ namespace IBatisNet.DataMapper.Configuration.Statements
         internal Statement(XmlElement element)
         {
             Id = element.GetAttribute("id");
-            Kind = element.LocalName;
-            if (Id.Length == 0 || Array.IndexOf(new[] { "select", "insert", "update", "delete", "statement" }, Kind) < 0)
-            {
-                throw new DataAccessException("Not a statement: <" + Kind + " id=\"" + Id + "\">", null);
-            }
             string resultClass = element.GetAttribute("resultClass");
-            ResultClass = resultClass.Length > 0 ? DaoManager.ResolveType(resultClass) : null;
+            ResultClass = resultClass.Length > 0 ? Type.GetType(resultClass, true) : null;
             KeyProperty = element.GetAttribute("keyProperty");
 
             StringBuilder text = new StringBuilder();
@@ -49,16 +42,11 @@ namespace IBatisNet.DataMapper.Configuration.Statements
                 {
                     SelectKey = new SqlText(child.InnerText.Trim());
                 }
-                else
-                {
-                    throw new DataAccessException("Unsupported <" + child.LocalName + "> in statement " + Id, null);
-                }
             }
             Sql = new SqlText(text.ToString().Trim());
         }
 
         public string Id { get; private set; }
-        internal string Kind { get; private set; }
         internal Type ResultClass { get; private set; }
         internal string KeyProperty { get; private set; }
         internal SqlText SelectKey { get; private set; }
