@@ -249,7 +249,10 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal(notice.Seqno, stored.Seqno);
                 Assert.Equal("About us", stored.Title);
                 Assert.Equal("u1", stored.LasteUpdateBy);
-                Assert.Equal(1, bll.Select().Count);
+                BusIssueInfo contact = new BusIssueInfo { Code = "contact", Lcid = 2052, Title = "Contact" };
+                bll.SubMit(contact);
+                Assert.Equal("Contact", bll.GetBusIssueInfoByCode("contact", 2052, "u1").Title);
+                Assert.Equal(2, bll.Select().Count);
                 string page = File.ReadAllText(TestSite.MapPath("~/Html/u1/BusIssueInfo_about.htm"));
                 Assert.Contains("About us", page);
                 Assert.Contains("<p>We sell tea.</p>", page);
@@ -288,6 +291,9 @@ namespace RaltaVio.Tests.Business
                 Companyinfo stored = bll.GetMyCompanyinfo("u1", 2052);
                 Assert.Equal(info.Seqno, stored.Seqno);
                 Assert.Equal("Tea House", stored.Companyname);
+                Companyinfo english = new Companyinfo { Licd = 1033, Companyname = "Tea House EN" };
+                bll.SubMit(english);
+                Assert.Equal("Tea House EN", bll.GetMyCompanyinfo("u1", 1033).Companyname);
                 Assert.NotEqual(info.Seqno, bll.GetMyCompanyinfo("u1", 1033).Seqno);
                 bll.GetMyCompanyinfo("o'brien", 2052);
                 Assert.Equal(3, bll.Select().Count);

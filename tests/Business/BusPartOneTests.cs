@@ -125,6 +125,10 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal("", FileListBLL.SaveFile(none.Input, folder));
                 Assert.Equal("", FileListBLL.SaveFile(none.Upload, folder));
                 Assert.Equal("", FileListBLL.SaveProductImg(none.Input, true));
+                UploadPage script = PostPicture("page.aspx");
+                Assert.Equal("", FileListBLL.SaveFile(script.Input, folder));
+                Assert.Equal("", FileListBLL.SaveFile(script.Upload, folder));
+                Assert.Equal("", FileListBLL.SaveProductImg(script.Input, false));
                 Assert.False(Directory.Exists(folder));
 
                 FileList kept = Picture(big, 1);
@@ -183,7 +187,7 @@ namespace RaltaVio.Tests.Business
                 answer.Mainid = first.MsgId;
                 answer.ParentId = first.MsgId;
                 bll.Submit(answer);
-                LeaveMsgMgnt again = Message("u2", "u1", prdt, "ok", at);
+                LeaveMsgMgnt again = Message("u2", "u1", prdt, "ok", DateTime.Now);
                 again.Mainid = first.MsgId;
                 bll.Submit(again);
                 Assert.Equal(first.MsgId, again.ParentId);

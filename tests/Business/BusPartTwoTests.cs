@@ -128,6 +128,8 @@ namespace RaltaVio.Tests.Business
                 OrderApplyItemBLL bll = OrderApplyItemBLL.GetInstance();
                 bll.Submit(new List<OrderApplyItem> { Item(7, pen.Seqno, "Pen", 2), Item(7, 999, "Gone", 1) }, "7");
                 Assert.Equal(2, bll.SearchByOrderSeqno("7").Count);
+                bll.Submit(new List<OrderApplyItem> { Item(7, pen.Seqno, "Pen", 1) }, "7");
+                Assert.Equal(4, ProductsBLL.GetInstance().Get(new Products.Key(pen.Seqno)).Stocks);
 
                 bll.Submit(new List<OrderApplyItem> { Item(7, pen.Seqno, "Pen", 9) }, "7");
                 Assert.Equal(9, Assert.Single(bll.SearchByOrderSeqno("7").Cast<OrderApplyItem>()).Count);
@@ -455,7 +457,7 @@ namespace RaltaVio.Tests.Business
                 Usermenu first = StoreMenu("u1", "First", 0, "");
                 Usermenu second = StoreMenu("u1", "Second", 0, "");
                 Usermenu c1 = StoreMenu("u1", "C1", first.Seqno, "~/c1.aspx");
-                StoreMenu("u1", "C2", first.Seqno, "~/c2.aspx");
+                StoreMenu("u1", "C2 & Co", first.Seqno, "~/c2.aspx");
                 StoreMenu("u1", "C3", second.Seqno, "~/c3.aspx");
                 StoreMenu("u1", "I1", c1.Seqno, "~/i1.aspx");
                 StoreMenu("u2", "Foreign", 0, "");
@@ -470,11 +472,11 @@ namespace RaltaVio.Tests.Business
                 menu.Load(TestSite.MapPath("~/Admin/Frame/u1Menu.xml"));
                 Assert.Equal(new[] { "First:1:nw", "Second:" + second.Seqno + ":cen", "内容设置:10000001:ne" },
                     menu.SelectNodes("/NavMenu/TopMenu").Cast<XmlElement>().Select(e => e.GetAttribute("Text") + ":" + e.GetAttribute("ID") + ":" + e.GetAttribute("BackGroupClass")).ToArray());
-                Assert.Equal(new[] { "First/C1/I1", "First/C2", "Second/C3", "内容设置/News/Local" }, Paths(menu));
+                Assert.Equal(new[] { "First/C1/I1", "First/C2 & Co", "Second/C3", "内容设置/News/Local" }, Paths(menu));
                 Assert.Equal("", Attribute(menu, "//Menus[@Text='News']/@NavigateUrl"));
                 Assert.Equal("Menus" + news.Seqno, Attribute(menu, "//Menus[@Text='News']/@ID"));
                 Assert.Equal("~/admin/NewsManager/NewsList.aspx?Typecode=n2", Attribute(menu, "//MenuItem[@Text='Local']/@NavigateUrl"));
-                Assert.Equal("~/c2.aspx", Attribute(menu, "//Menus[@Text='C2']/@NavigateUrl"));
+                Assert.Equal("~/c2.aspx", Attribute(menu, "//Menus[@Text='C2 & Co']/@NavigateUrl"));
             });
         }
 

@@ -60,7 +60,7 @@ namespace RaltaVio.Business.BaseInfoMng
         public int SubMit(BusIssueInfo o)
         {
             // Seqno 0 marks a record that has not been stored yet, so only then are the creation
-            // fields set.
+            // fields set and the row inserted rather than updated.
             if (o.Seqno == 0)//新增
             {
                 o.Createby = AppContext.CurrentAdministrator.UserName;
@@ -71,7 +71,7 @@ namespace RaltaVio.Business.BaseInfoMng
             // The static page is built from the object as filled in above, before the row is
             // written.
             RaltaVio.Model.Bus.BuildPageBLL.CreateHtml(RaltaVio.FrameWork.RunType.BusIssueInfo, o);
-            return this.Update(o);
+            return o.Seqno == 0 ? this.Insert(o) : this.Update(o);
         }
         /// <summary>
         /// 构造函数

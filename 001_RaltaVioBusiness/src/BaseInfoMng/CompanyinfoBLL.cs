@@ -52,7 +52,7 @@ namespace RaltaVio.Business.BaseInfoMng
             }
             o.LasteupdateDate = DateTime.Now;
 
-            return Update(o);
+            return o.Seqno == 0 ? Insert(o) : Update(o);
         }
 	  #region 构造函数
     protected  CompanyinfoBLL()

@@ -14,6 +14,13 @@ namespace RaltaVio.Business.Bus
 {
     public class FileListBLL : BaseBLL<FileList>
     {
+        //服务器会执行的文件类型,不保存
+        private static readonly string[] ScriptExtensions = { ".asp", ".aspx", ".asa", ".asax", ".ascx", ".ashx", ".asmx", ".axd", ".cdx", ".cer", ".config", ".cshtml", ".vbhtml", ".master", ".rem", ".soap", ".svc", ".shtml", ".shtm", ".stm", ".php", ".jsp", ".exe", ".dll", ".bat", ".cmd" };
+
+        private static bool IsScript(FileInfo file)
+        {
+            return Array.IndexOf(ScriptExtensions, file.Extension.ToLowerInvariant()) >= 0;
+        }
 
         public static string  SaveFile(HtmlInputFile UploadFile, string foder)
         {
@@ -22,6 +29,8 @@ namespace RaltaVio.Business.Bus
                 return string.Empty;
 
             FileInfo newfile = new FileInfo(orgfile);
+            if (IsScript(newfile))
+                return string.Empty;
 
             if (!Directory.Exists(foder))
             {
@@ -43,6 +52,8 @@ namespace RaltaVio.Business.Bus
                 return string.Empty;
 
             FileInfo newfile = new FileInfo(orgfile);
+            if (IsScript(newfile))
+                return string.Empty;
 
             if (!Directory.Exists(bigPngFileName))
             {
@@ -75,6 +86,8 @@ namespace RaltaVio.Business.Bus
                 return string.Empty;
 
             FileInfo newfile = new FileInfo(orgfile);
+            if (IsScript(newfile))
+                return string.Empty;
 
             if (!Directory.Exists(foder))
             {

@@ -37,6 +37,11 @@ namespace RaltaVio.Business.Bus
         {
 
 
+            // A new reply given only its Mainid gets the thread's first message as parent here.
+            if (obj.MsgId <= 0 && obj.Mainid > 0 && obj.ParentId == 0)
+            {
+                obj.ParentId = GetMsgIdByMainid(obj.Mainid);
+            }
             // A reply takes its parent's CreateDate. Sorting by Create_Date desc then keeps
             // replies beside their first message, which GetMsgsHtml depends on.
             if (obj.ParentId != 0)

@@ -20,25 +20,21 @@ namespace RaltaVio.Business.Bus
             }
             if (!string.IsNullOrEmpty(query.BeginDate))
             {
-                sql += " and  Create_Date >= #{0} 00:00:00# ";
-                sql = string.Format(sql, query.BeginDate.Replace("'", "").Replace("#", ""));
+                sql += string.Format(" and  Create_Date >= #{0} 00:00:00# ", query.BeginDate.Replace("'", "").Replace("#", ""));
             }
 
             if (!string.IsNullOrEmpty(query.EndDate))
             {
-                sql += " and  Create_Date <= #{0} 23:59:59# ";
-                sql = string.Format(sql, query.EndDate.Replace("'", "").Replace("#", ""));
+                sql += string.Format(" and  Create_Date <= #{0} 23:59:59# ", query.EndDate.Replace("'", "").Replace("#", ""));
             }
 
             if (!string.IsNullOrEmpty(query.OrderStatus))
             {
-                sql += " and Order_Status = {0} ";
-                sql = string.Format(sql, int.Parse(query.OrderStatus));
+                sql += string.Format(" and Order_Status = {0} ", int.Parse(query.OrderStatus));
             }
             if (!string.IsNullOrEmpty(query.Seller))
             {
-                sql += " and   Product_Seller = '{0}' ";
-                sql = string.Format(sql, query.Seller.Replace("'", "''"));
+                sql += string.Format(" and   Product_Seller = '{0}' ", query.Seller.Replace("'", "''"));
             }
             sql += " order by Create_Date desc ";
             return GetDataTable(sql);
@@ -108,25 +104,21 @@ namespace RaltaVio.Business.Bus
             }
             if (!string.IsNullOrEmpty(query.BeginDate))
             {
-                sql += " and  Create_Date >= #{0} 00:00:00# ";
-                sql = string.Format(sql, query.BeginDate.Replace("'", "").Replace("#", ""));
+                sql += string.Format(" and  Create_Date >= #{0} 00:00:00# ", query.BeginDate.Replace("'", "").Replace("#", ""));
             }
 
             if (!string.IsNullOrEmpty(query.EndDate))
             {
-                sql += " and  Create_Date <= #{0} 23:59:59# ";
-                sql = string.Format(sql, query.EndDate.Replace("'", "").Replace("#", ""));
+                sql += string.Format(" and  Create_Date <= #{0} 23:59:59# ", query.EndDate.Replace("'", "").Replace("#", ""));
             }
 
             if (!string.IsNullOrEmpty(query.OrderStatus))
             {
-                sql += " and Order_Status = {0} ";
-                sql = string.Format(sql, int.Parse(query.OrderStatus));
+                sql += string.Format(" and Order_Status = {0} ", int.Parse(query.OrderStatus));
             }
             if (!string.IsNullOrEmpty(query.Res_user_no))
             {
-                sql += " and   Res_User_NO = '{0}' ";
-                sql = string.Format(sql, query.Res_user_no.Replace("'", "''"));
+                sql += string.Format(" and   Res_User_NO = '{0}' ", query.Res_user_no.Replace("'", "''"));
             }
             sql += " order by Create_Date desc ";
             return GetDataTable(sql);

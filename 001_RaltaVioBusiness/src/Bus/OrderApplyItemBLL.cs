@@ -22,6 +22,16 @@ namespace RaltaVio.Business.Bus
         {
             int orderApplyId;
             int.TryParse(orderID, out orderApplyId);
+            //先还回旧物资的库存
+            foreach (OrderApplyItem old in SearchByOrderSeqno(orderID))
+            {
+                Products p = ProductsBLL.GetInstance().Get(new Products.Key(old.ProductId));
+                if (p != null)
+                {
+                    p.Stocks += old.Count;
+                    ProductsBLL.GetInstance().Update(p);
+                }
+            }
             string Sqlstr = string.Format("delete from Order_Apply_Item where Order_Apply_ID={0} ", orderApplyId);
             Execute(Sqlstr);
 

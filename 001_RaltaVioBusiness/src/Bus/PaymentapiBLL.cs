@@ -105,6 +105,7 @@ namespace RaltaVio.Business.Bus
         public void DeletePayMent(Paymentapi.Key key)
         {
             Paymentapi p = Get(key);
+            if (p == null) return;
             this.Delete(p);
             string sql = string.Format("delete from Mypayment where paycode = '{0}'", EscapeSql(p.Code));
             Execute(sql);

@@ -80,8 +80,7 @@ namespace RaltaVio.Business.Bus
 
             if (query.CreateBy != "")
             {
-                sql += " and CreateBy = '{0}' ";
-                sql = string.Format(sql, EscapeSql(query.CreateBy));
+                sql += string.Format(" and CreateBy = '{0}' ", EscapeSql(query.CreateBy));
             }
 
             sql += " order by LasteUpdateDate desc ";
@@ -110,8 +109,7 @@ namespace RaltaVio.Business.Bus
                 sql = string.Format(sql, query.ProductName.Trim().Replace("'",""));
             }
 
-            sql += " and CreateBy = '{0}' ";
-            sql = string.Format(sql, EscapeSql(query.CreateBy));
+            sql += string.Format(" and CreateBy = '{0}' ", EscapeSql(query.CreateBy));
 
 
             sql += " order by LasteUpdateDate desc ";
@@ -143,8 +141,7 @@ namespace RaltaVio.Business.Bus
                 sql = string.Format(sql, query.ProductName.Trim().Replace("'",""));
             }
 
-            sql += " and CreateBy = '{0}' ";
-            sql = string.Format(sql, EscapeSql(query.CreateBy));
+            sql += string.Format(" and CreateBy = '{0}' ", EscapeSql(query.CreateBy));
             DataTable dt =GetDataTable(sql);
             return int.Parse(dt.Rows[0]["count1"].ToString());
 
@@ -231,7 +228,8 @@ namespace RaltaVio.Business.Bus
 
             Products products = ProductsBLL.GetInstance().Get(new Products.Key(int.Parse(productid)));
 
-            this.Delete(products);
+            if (products != null)
+                this.Delete(products);
             return true;
         }
 

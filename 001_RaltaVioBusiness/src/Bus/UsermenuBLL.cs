@@ -95,7 +95,7 @@ namespace RaltaVio.Business.Bus
             NewTable.Columns.Add("ParentID");
             NewTable.Columns.Add("TITLE");
             NewTable.Columns.Add("SEQNO");
-            TreeListData("0", allTable, NewTable);
+            new UsermenuBLL().TreeListData("0", allTable, NewTable);  //symbolf 是实例字段,不用共享的单件
 
             if (NewTable == null || NewTable.Rows.Count <= 0)
                 listControl.DataSource = allTable;
@@ -178,7 +178,7 @@ namespace RaltaVio.Business.Bus
                             }
                         }
                         strTmpCatlog += strReplace(catalogDr, strCatalog);
-                        strTmpCatlog = string.Format(strTmpCatlog, strTmpCatalogItem);
+                        strTmpCatlog = strTmpCatlog.Replace("{0}", strTmpCatalogItem);
                     }
                 }
 
@@ -195,7 +195,7 @@ namespace RaltaVio.Business.Bus
 
                 i++;
 
-                strTmp = string.Format(strTmp, strTmpCatlog);
+                strTmp = strTmp.Replace("{0}", strTmpCatlog);
             }
 
             //再加上文章菜单
@@ -245,12 +245,12 @@ namespace RaltaVio.Business.Bus
                 if (strTmpCatlogItem == string.Empty)
                 {
                     strReplaced = strReplace(dr, strCatalog).Replace("|URL|", GetTypeUrl(dr));
-                    strTmpCatlogItem = string.Format(strReplaced, "");
+                    strTmpCatlogItem = strReplaced.Replace("{0}", "");
                 }
                 else
                 {
                     strReplaced = strReplace(dr, strCatalog).Replace("|URL|", "");
-                    strTmpCatlogItem = string.Format(strReplaced, strTmpCatlogItem);
+                    strTmpCatlogItem = strReplaced.Replace("{0}", strTmpCatlogItem);
                 }
                 strTmp += strTmpCatlogItem;
             }
@@ -273,7 +273,7 @@ namespace RaltaVio.Business.Bus
             string replaced = strText;
             foreach (DataColumn dc in dr.Table.Columns)
             {
-                replaced = replaced.Replace("|" + dc.ColumnName.ToUpper() + "|", dr[dc.ColumnName].ToString());
+                replaced = replaced.Replace("|" + dc.ColumnName.ToUpper() + "|", System.Security.SecurityElement.Escape(dr[dc.ColumnName].ToString()));
             }
             return replaced;
         }

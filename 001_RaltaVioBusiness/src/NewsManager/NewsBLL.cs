@@ -99,29 +99,23 @@ namespace RaltaVio.Business.NewsManager
             if (query.Title != "")
             {
                 sql += " and  Title like '%{0}%' ";
-                // Format runs over the whole string built so far, so values already inserted must
-                // not contain { or }.
                 sql = string.Format(sql, query.Title.Replace("'", "''"));
             }
             if (query.PublishBeginDate != "")
             {
-                sql += " and  CreateDate >= #{0} 00:00:00# ";
-                sql = string.Format(sql, (query.PublishBeginDate ?? "").Replace("#", ""));
+                sql += string.Format(" and  CreateDate >= #{0} 00:00:00# ", (query.PublishBeginDate ?? "").Replace("#", ""));
             }
             if (query.PublishEndDate != "")
             {
-                sql += " and  CreateDate <= #{0} 23:59:59# ";
-                sql = string.Format(sql, (query.PublishEndDate ?? "").Replace("#", ""));
+                sql += string.Format(" and  CreateDate <= #{0} 23:59:59# ", (query.PublishEndDate ?? "").Replace("#", ""));
             }
             if (query.Type > 0)
             {
-                sql += " and  Type={0} ";
-                sql = string.Format(sql, query.Type);
+                sql += string.Format(" and  Type={0} ", query.Type);
             }
             // The creator filter is always applied, so an empty CreateBy matches only rows whose
             // Createby is empty.
-            sql += " and  Createby ='{0}' ";
-            sql = string.Format(sql, (query.CreateBy ?? "").Replace("'", "''"));
+            sql += string.Format(" and  Createby ='{0}' ", (query.CreateBy ?? "").Replace("'", "''"));
             // show_idx decides the order first. Ties are ordered by the updater's user name,
             // descending.
             sql += " order by show_idx desc,Lasteupdateby desc ";
@@ -148,11 +142,9 @@ namespace RaltaVio.Business.NewsManager
             // pages, but the date range of the other Search is not applied here.
             if (query.Type > 0)
             {
-                sql += " and  Type={0} ";
-                sql = string.Format(sql, query.Type);
+                sql += string.Format(" and  Type={0} ", query.Type);
             }
-            sql += " and  Createby ='{0}' ";
-            sql = string.Format(sql, (query.CreateBy ?? "").Replace("'", "''"));
+            sql += string.Format(" and  Createby ='{0}' ", (query.CreateBy ?? "").Replace("'", "''"));
             sql += " order by show_idx desc,Lasteupdateby desc ";
             return MoreUser.Bussiness.BaseSearchConditonBLL.GetDataForPage(sql,first,pagesize);
 
@@ -175,11 +167,9 @@ namespace RaltaVio.Business.NewsManager
             }
             if (query.Type > 0)
             {
-                sql += " and  Type={0} ";
-                sql = string.Format(sql, query.Type);
+                sql += string.Format(" and  Type={0} ", query.Type);
             }
-            sql += " and  Createby ='{0}' ";
-            sql = string.Format(sql, (query.CreateBy ?? "").Replace("'", "''"));
+            sql += string.Format(" and  Createby ='{0}' ", (query.CreateBy ?? "").Replace("'", "''"));
             DataTable dt= GetDataTable(sql);
             // count(*) always yields exactly one row, so Rows[0] exists even when nothing matches.
             return int.Parse(dt.Rows[0]["count1"].ToString());
