@@ -209,6 +209,7 @@ namespace RaltaVio.Tests.Business
                 Assert.Equal(0, bll.Get(new LeaveMsgMgnt.Key(answer.MsgId)).IsViewed);
 
                 LeaveMsgMgntQuery q = new LeaveMsgMgntQuery();
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), q.Create_DateE);
                 q.UserName = "u2";
                 q.KeyType = "2";
                 Assert.Single(bll.SearchData(q).Rows);

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using RaltaVio.Model;
+using RaltaVio.Model.BaseInfoMng;
 using RaltaVio.Model.Bus;
 using Xunit;
 
@@ -69,6 +70,15 @@ namespace RaltaVio.Tests.Model
             copy.Content = "other";
             Assert.NotEqual(w, copy);
             Assert.Equal(w.Levelwordid, w.GetKey().Levelwordid);
+
+            DataTable dt = ResUser.CreateDataTable(BaseModel.ColumnNameEnum.DBName);
+            dt.Rows.Add(dt.NewRow());
+            ResUser loaded = ResUser.Dr2Obj(dt.Rows[0]);
+            Assert.Equal(loaded, loaded.Clone());
+            ResUser member = new ResUser();
+            member.CreateDate = new DateTime(2024, 1, 31, 10, 20, 30, 500);
+            Assert.Equal(member, member.Clone());
+            Assert.True(new Hashtable { { new ResUser.Key(5), member } }.ContainsKey(new ResUser.Key(5)));
         }
     }
 }

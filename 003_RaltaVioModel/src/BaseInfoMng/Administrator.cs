@@ -26,20 +26,20 @@ namespace RaltaVio.Model.BaseInfoMng
 			{
 				Administrator o=(Administrator)obj;
 											if(!m_Seqno.Equals(o.Seqno))	return false;
-													if(!m_UserName.Equals(o.UserName))	return false;
-													if(!m_PassWord.Equals(o.PassWord))	return false;
-													if(!m_Mytemplatepath.Equals(o.Mytemplatepath))	return false;
+													if(!string.Equals(m_UserName, o.UserName))	return false;
+													if(!string.Equals(m_PassWord, o.PassWord))	return false;
+													if(!string.Equals(m_Mytemplatepath, o.Mytemplatepath))	return false;
 													if(!m_TemplateId.Equals(o.TemplateId))	return false;
-													if(!m_Webpath.Equals(o.Webpath))	return false;
-													if(!m_Createdate.Equals(o.Createdate))	return false;
-													if(!m_Createby.Equals(o.Createby))	return false;
-													if(!m_Lastupdatedate.Equals(o.Lastupdatedate))	return false;
-													if(!m_Lastupdateby.Equals(o.Lastupdateby))	return false;
+													if(!string.Equals(m_Webpath, o.Webpath))	return false;
+													if(!m_Createdate.Equals(o.m_Createdate))	return false;
+													if(!string.Equals(m_Createby, o.Createby))	return false;
+													if(!m_Lastupdatedate.Equals(o.m_Lastupdatedate))	return false;
+													if(!string.Equals(m_Lastupdateby, o.Lastupdateby))	return false;
 													if(!m_Defaultlcid.Equals(o.Defaultlcid))	return false;
-													if(!m_Defaulthomepage.Equals(o.Defaulthomepage))	return false;
-													if(!m_Filepath.Equals(o.Filepath))	return false;
-													if(!m_HtmlCreateFolder.Equals(o.HtmlCreateFolder))	return false;
-													if(!m_Website.Equals(o.Website))	return false;
+													if(!string.Equals(m_Defaulthomepage, o.Defaulthomepage))	return false;
+													if(!string.Equals(m_Filepath, o.Filepath))	return false;
+													if(!string.Equals(m_HtmlCreateFolder, o.HtmlCreateFolder))	return false;
+													if(!string.Equals(m_Website, o.Website))	return false;
 										return true;
 			}
 		}
@@ -576,7 +576,7 @@ namespace RaltaVio.Model.BaseInfoMng
 		/// <summary>
 		/// Does nothing when no Administrator snapshot is held. Otherwise fields are restored
 		/// through the setters, so each field that differs calls MarkUpdated, and dates come back
-		/// without fractional seconds.
+		/// from the snapshot's fields with their fractional seconds.
 		/// </summary>
 		public override void CancelEdit()
 		{
@@ -589,9 +589,9 @@ namespace RaltaVio.Model.BaseInfoMng
 								Mytemplatepath = old.Mytemplatepath;
 								TemplateId = old.TemplateId;
 								Webpath = old.Webpath;
-								Createdate = old.Createdate;
+								Createdate = old.m_Createdate;
 								Createby = old.Createby;
-								Lastupdatedate = old.Lastupdatedate;
+								Lastupdatedate = old.m_Lastupdatedate;
 								Lastupdateby = old.Lastupdateby;
 								Defaultlcid = old.Defaultlcid;
 								Defaulthomepage = old.Defaulthomepage;

@@ -55,7 +55,7 @@ namespace RaltaVio.Model.BaseInfoMng
                 && string.Equals(m_Filename, castObj.Filename)
                 && m_Licd.Equals(castObj.Licd)
                 && string.Equals(m_Createby, castObj.Createby)
-                && m_Createdate.Equals(castObj.Createdate);
+                && m_Createdate.Equals(castObj.m_Createdate);
         }
 
         public override int GetHashCode()
@@ -432,7 +432,7 @@ namespace RaltaVio.Model.BaseInfoMng
 				this.Filename = oldValue.Filename;					
 				this.Licd = oldValue.Licd;					
 				this.Createby = oldValue.Createby;					
-				this.Createdate = oldValue.Createdate;					
+				this.Createdate = oldValue.m_Createdate;					
                 OldValue = null;
             }
         }

@@ -23,15 +23,15 @@ namespace RaltaVio.Model.BaseInfoMng
 
             BaseLeaveMessage dst = (BaseLeaveMessage) obj;        
             if (! m_Seqno.Equals(dst.Seqno)) return false;
-            if (! m_UserName.Equals(dst.UserName)) return false;
-            if (! m_UserEmail.Equals(dst.UserEmail)) return false;
-            if (! m_Tel.Equals(dst.Tel)) return false;
-            if (! m_Content.Equals(dst.Content)) return false;
+            if (! string.Equals(m_UserName, dst.UserName)) return false;
+            if (! string.Equals(m_UserEmail, dst.UserEmail)) return false;
+            if (! string.Equals(m_Tel, dst.Tel)) return false;
+            if (! string.Equals(m_Content, dst.Content)) return false;
             if (! m_IsView.Equals(dst.IsView)) return false;
-            if (! m_MyOpinion.Equals(dst.MyOpinion)) return false;
-            if (! m_CreateDate.Equals(dst.CreateDate)) return false;
-            if (! m_LasteUpdateDate.Equals(dst.LasteUpdateDate)) return false;
-            if (! m_SendTo.Equals(dst.SendTo)) return false;
+            if (! string.Equals(m_MyOpinion, dst.MyOpinion)) return false;
+            if (! m_CreateDate.Equals(dst.m_CreateDate)) return false;
+            if (! m_LasteUpdateDate.Equals(dst.m_LasteUpdateDate)) return false;
+            if (! string.Equals(m_SendTo, dst.SendTo)) return false;
             return true;
         }            
         public override int GetHashCode()
@@ -488,7 +488,7 @@ namespace RaltaVio.Model.BaseInfoMng
         public override void CancelEdit()
         {
             // Does nothing when there is no snapshot. Values go back through the setters, so each
-            // field that differs calls MarkUpdated. Dates return without fractional seconds.
+            // field that differs calls MarkUpdated. Dates return with their fractional seconds.
             BaseLeaveMessage dst = OldValue as BaseLeaveMessage;
             if (dst != null)
             {                
@@ -499,8 +499,8 @@ namespace RaltaVio.Model.BaseInfoMng
                 Content = dst.Content;
                 IsView = dst.IsView;
                 MyOpinion = dst.MyOpinion;
-                CreateDate = dst.CreateDate;
-                LasteUpdateDate = dst.LasteUpdateDate;
+                CreateDate = dst.m_CreateDate;
+                LasteUpdateDate = dst.m_LasteUpdateDate;
                 SendTo = dst.SendTo;
                 // With the snapshot cleared, a second CancelEdit does nothing.
                 OldValue = null;

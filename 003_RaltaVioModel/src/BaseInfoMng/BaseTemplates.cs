@@ -26,8 +26,8 @@ namespace RaltaVio.Model.BaseInfoMng
 				return true;
 			}
 			BaseTemplates o = (BaseTemplates)obj;
-			// Own fields are compared against the other object's public properties. CreateDate on
-			// the other side is therefore the truncated getter value.
+			// Own fields are compared against the other object's public properties, except
+			// CreateDate, which is compared field to field with full precision.
 			if(!m_TemplateId.Equals(o.TemplateId))
 			{
 				return false;
@@ -62,7 +62,7 @@ namespace RaltaVio.Model.BaseInfoMng
 			{
 				return false;
 			}
-			if(!m_CreateDate.Equals(o.CreateDate))
+			if(!m_CreateDate.Equals(o.m_CreateDate))
 			{
 				return false;
 			}
@@ -355,7 +355,7 @@ namespace RaltaVio.Model.BaseInfoMng
 			{
 				// Formatting to whole seconds and parsing back drops fractional seconds and the
 				// DateTime Kind, so a value holding 250 ms reads back with 0 ms. Every caller of
-				// this getter, including FillDataRow and CancelEdit, sees the truncated value.
+				// this getter, including FillDataRow, sees the truncated value.
 				return DateTime.Parse(m_CreateDate.ToString("yyyy-MM-dd HH:mm:ss"));
 			}
 			set
@@ -676,7 +676,7 @@ namespace RaltaVio.Model.BaseInfoMng
 				return;
 			}
 			// Restoring goes through the setters, so fields that differ call MarkUpdated again.
-			// CreateDate comes back truncated to whole seconds.
+			// CreateDate comes back from the snapshot's field with its fractional seconds.
 			TemplateId = oldValue.TemplateId;
 			TemplateName = oldValue.TemplateName;
 			TemplateFloder = oldValue.TemplateFloder;
@@ -685,7 +685,7 @@ namespace RaltaVio.Model.BaseInfoMng
 			Homepage = oldValue.Homepage;
 			Version = oldValue.Version;
 			Authoter = oldValue.Authoter;
-			CreateDate = oldValue.CreateDate;
+			CreateDate = oldValue.m_CreateDate;
 			CreateBy = oldValue.CreateBy;
 			LasteUpdateBy = oldValue.LasteUpdateBy;
 			LimitNum = oldValue.LimitNum;

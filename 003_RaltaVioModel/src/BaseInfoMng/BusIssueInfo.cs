@@ -185,7 +185,7 @@ namespace RaltaVio.Model.BaseInfoMng
 			{
 				// The round trip through "yyyy-MM-dd HH:mm:ss" drops fractions of a second, so a
 				// stored 12:30:45.678 reads back as 12:30:45. Equals and CancelEdit read the other
-				// instance through this getter and see the cut value.
+				// instance's field instead and keep the full value.
 				return DateTime.Parse( m_Createdate.ToString("yyyy-MM-dd HH:mm:ss") );
 			}
 			set
@@ -558,8 +558,8 @@ namespace RaltaVio.Model.BaseInfoMng
 				this.Desc = oldInstance.Desc;
 				this.Contents = oldInstance.Contents;
 				this.Createby = oldInstance.Createby;
-				this.Createdate = oldInstance.Createdate;
-				this.LasteUpdateDate = oldInstance.LasteUpdateDate;
+				this.Createdate = oldInstance.m_Createdate;
+				this.LasteUpdateDate = oldInstance.m_LasteUpdateDate;
 				this.LasteUpdateBy = oldInstance.LasteUpdateBy;
 				this.Lcid = oldInstance.Lcid;
 				this.Code = oldInstance.Code;

@@ -502,7 +502,7 @@ namespace RaltaVio.Model.BaseInfoMng
             // Round-tripping through text drops everything below whole seconds. For example,
             // 12:30:45.678 reads back as 12:30:45, and the result's Kind is Unspecified. The
             // stored field keeps full precision, so this getter can differ from m_Createdate.
-            // FillDataRow, CancelEdit and the other side of Equals all read through this getter.
+            // FillDataRow reads through this getter; Equals and CancelEdit read the field.
             get { return DateTime.Parse(m_Createdate.ToString("yyyy-MM-dd HH:mm:ss")); }
         }
 
@@ -1067,7 +1067,7 @@ namespace RaltaVio.Model.BaseInfoMng
             if (ov != null)
             {
                 // Values are restored through the setters, so each field that differs from the
-                // snapshot calls MarkUpdated. Dates come from the snapshot's getters and lose any
+                // snapshot calls MarkUpdated. Dates come from the snapshot's fields and keep any
                 // sub-second part.
                 this.Seqno = ov.Seqno;
                 this.Title = ov.Title;
@@ -1093,8 +1093,8 @@ namespace RaltaVio.Model.BaseInfoMng
                 this.Shenfen = ov.Shenfen;
                 this.City = ov.City;
                 this.Createby = ov.Createby;
-                this.Createdate = ov.Createdate;
-                this.LasteupdateDate = ov.LasteupdateDate;
+                this.Createdate = ov.m_Createdate;
+                this.LasteupdateDate = ov.m_LasteupdateDate;
                 this.Licd = ov.Licd;
                 // The snapshot is cleared only after every field is restored, so a second
                 // CancelEdit finds none and does nothing.
@@ -1158,8 +1158,8 @@ namespace RaltaVio.Model.BaseInfoMng
                 if ( ! String.Equals( m_Shenfen, p.Shenfen ) ) return false;
                 if ( ! String.Equals( m_City, p.City ) ) return false;
                 if ( ! String.Equals( m_Createby, p.Createby ) ) return false;
-                if ( ! m_Createdate.Equals( p.Createdate ) ) return false;
-                if ( ! m_LasteupdateDate.Equals( p.LasteupdateDate ) ) return false;
+                if ( ! m_Createdate.Equals( p.m_Createdate ) ) return false;
+                if ( ! m_LasteupdateDate.Equals( p.m_LasteupdateDate ) ) return false;
                 if ( ! m_Licd.Equals( p.Licd ) ) return false;
                 return true;
             }

@@ -45,7 +45,7 @@ namespace RaltaVio.Model.BaseInfoMng
             // unequal.
             return m_Seqno.Equals(castObj.Seqno)
                 && string.Equals(m_IpAddress, castObj.IpAddress)
-                && m_LoginTime.Equals(castObj.LoginTime)
+                && m_LoginTime.Equals(castObj.m_LoginTime)
                 && string.Equals(m_LoginName, castObj.LoginName);
         }
 
@@ -312,7 +312,7 @@ namespace RaltaVio.Model.BaseInfoMng
 				// nothing changes.
 				this.Seqno = oldValue.Seqno;					
 				this.IpAddress = oldValue.IpAddress;					
-				this.LoginTime = oldValue.LoginTime;					
+				this.LoginTime = oldValue.m_LoginTime;					
 				this.LoginName = oldValue.LoginName;					
                 OldValue = null;
             }

@@ -420,8 +420,8 @@ namespace RaltaVio.Model.BaseInfoMng
                 // Formatting to "yyyy-MM-dd HH:mm:ss" and parsing back drops everything below a
                 // second, and the result has Unspecified kind. For example, 14:07:09.750 comes
                 // back as 14:07:09. Both steps use the current culture. The field keeps the full
-                // value, but FillDataRow, CancelEdit and the other side of Equals all read this
-                // truncated one.
+                // value, which Equals and CancelEdit read, but FillDataRow reads this truncated
+                // one.
                 return DateTime.Parse(m_CreateDate.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             set
@@ -520,45 +520,44 @@ namespace RaltaVio.Model.BaseInfoMng
                     ResUser cObj = (ResUser)obj;
                     // Every field takes part, PassdWod included, so this compares the whole record
                     // and not just the id; GetKey gives the id-only identity. This side is read
-                    // from fields and the other side through properties. A null string field on
-                    // this instance throws NullReferenceException, while a null on the other side
-                    // only compares unequal. Dates on the other side arrive truncated to whole
-                    // seconds.
+                    // from fields and the other side through properties, except the dates, which
+                    // are compared field to field. Two null strings are equal, and a null never
+                    // equals a non-null string.
                     if (!m_ResUserId.Equals(cObj.ResUserId))
                         return false;
-                    if (!m_UserNo.Equals(cObj.UserNo))
+                    if (!string.Equals(m_UserNo, cObj.UserNo))
                         return false;
-                    if (!m_PassdWod.Equals(cObj.PassdWod))
+                    if (!string.Equals(m_PassdWod, cObj.PassdWod))
                         return false;
-                    if (!m_UserName.Equals(cObj.UserName))
+                    if (!string.Equals(m_UserName, cObj.UserName))
                         return false;
-                    if (!m_Address.Equals(cObj.Address))
+                    if (!string.Equals(m_Address, cObj.Address))
                         return false;
-                    if (!m_PostCode.Equals(cObj.PostCode))
+                    if (!string.Equals(m_PostCode, cObj.PostCode))
                         return false;
                     if (!m_CreditLevel.Equals(cObj.CreditLevel))
                         return false;
-                    if (!m_Msn.Equals(cObj.Msn))
+                    if (!string.Equals(m_Msn, cObj.Msn))
                         return false;
-                    if (!m_Qq.Equals(cObj.Qq))
+                    if (!string.Equals(m_Qq, cObj.Qq))
                         return false;
-                    if (!m_OfficeTel.Equals(cObj.OfficeTel))
+                    if (!string.Equals(m_OfficeTel, cObj.OfficeTel))
                         return false;
-                    if (!m_HomeTel.Equals(cObj.HomeTel))
+                    if (!string.Equals(m_HomeTel, cObj.HomeTel))
                         return false;
-                    if (!m_Mobile.Equals(cObj.Mobile))
+                    if (!string.Equals(m_Mobile, cObj.Mobile))
                         return false;
-                    if (!m_Email.Equals(cObj.Email))
+                    if (!string.Equals(m_Email, cObj.Email))
                         return false;
-                    if (!m_Sellerid.Equals(cObj.Sellerid))
+                    if (!string.Equals(m_Sellerid, cObj.Sellerid))
                         return false;
-                    if (!m_CreateDate.Equals(cObj.CreateDate))
+                    if (!m_CreateDate.Equals(cObj.m_CreateDate))
                         return false;
                     if (!m_GradeIntegral.Equals(cObj.GradeIntegral))
                         return false;
                     if (!m_ConsumeIntegral.Equals(cObj.ConsumeIntegral))
                         return false;
-                    if (!m_BrithDay.Equals(cObj.BrithDay))
+                    if (!m_BrithDay.Equals(cObj.m_BrithDay))
                         return false;
                     return true;
                 }
@@ -966,7 +965,7 @@ namespace RaltaVio.Model.BaseInfoMng
         {
             // Nothing is restored when OldValue is null or is not a ResUser. The values go back
             // through the setters, so each restored field that differs calls MarkUpdated again.
-            // CreateDate and BrithDay come back at whole-second precision.
+            // CreateDate and BrithDay come back from the fields at full precision.
             ResUser cObj = OldValue as ResUser;
             if (cObj != null)
             {
@@ -984,10 +983,10 @@ namespace RaltaVio.Model.BaseInfoMng
                 Mobile = cObj.Mobile;
                 Email = cObj.Email;
                 Sellerid = cObj.Sellerid;
-                CreateDate = cObj.CreateDate;
+                CreateDate = cObj.m_CreateDate;
                 GradeIntegral = cObj.GradeIntegral;
                 ConsumeIntegral = cObj.ConsumeIntegral;
-                BrithDay = cObj.BrithDay;
+                BrithDay = cObj.m_BrithDay;
 
                 // This is cleared after all fields are restored. A further CancelEdit then does
                 // nothing until OldValue is set again.
@@ -1038,6 +1037,20 @@ namespace RaltaVio.Model.BaseInfoMng
                 // The key holds only the member id, and its setter allows that id to change after
                 // construction.
                 m_ResUserId = pResUserId;
+            }
+
+            /// <summary>
+            /// Two keys with the same member id are equal and hash alike.
+            /// </summary>
+            public override bool Equals(object obj)
+            {
+                Key other = obj as Key;
+                return other != null && m_ResUserId == other.m_ResUserId;
+            }
+
+            public override int GetHashCode()
+            {
+                return m_ResUserId.GetHashCode();
             }
 
         }

@@ -24,9 +24,9 @@ namespace RaltaVio.Model.Bus
 			if( !string.Equals(m_CompanyName, cast.CompanyName) ) return false;
 			if( !string.Equals(m_QueryUrl, cast.QueryUrl) ) return false;
 			if( !string.Equals(m_Desc, cast.Desc) ) return false;
-			if( !m_CreateDate.Equals(cast.CreateDate) ) return false;
+			if( !m_CreateDate.Equals(cast.m_CreateDate) ) return false;
 			if( !string.Equals(m_CreateBy, cast.CreateBy) ) return false;
-			if( !m_LastUpdateDate.Equals(cast.LastUpdateDate) ) return false;
+			if( !m_LastUpdateDate.Equals(cast.m_LastUpdateDate) ) return false;
 			if( !string.Equals(m_LastUpdateBy, cast.LastUpdateBy) ) return false;
 			return true;
 		}
@@ -362,8 +362,8 @@ namespace RaltaVio.Model.Bus
 		}
 		/// <summary>
 		/// Every field is copied back through the setters before OldValue is cleared. Dates come
-		/// back through the getters, so any fraction of a second in the old values is lost. With no
-		/// OldValue the call changes nothing.
+		/// back from the old fields, fractions of a second included. With no OldValue the call
+		/// changes nothing.
 		/// </summary>
 		public override void CancelEdit()
 		{
@@ -373,9 +373,9 @@ namespace RaltaVio.Model.Bus
 				this.CompanyName = oldValue.CompanyName;
 				this.QueryUrl = oldValue.QueryUrl;
 				this.Desc = oldValue.Desc;
-				this.CreateDate = oldValue.CreateDate;
+				this.CreateDate = oldValue.m_CreateDate;
 				this.CreateBy = oldValue.CreateBy;
-				this.LastUpdateDate = oldValue.LastUpdateDate;
+				this.LastUpdateDate = oldValue.m_LastUpdateDate;
 				this.LastUpdateBy = oldValue.LastUpdateBy;
 				this.OldValue = null;
 			}

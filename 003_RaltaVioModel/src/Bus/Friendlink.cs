@@ -47,7 +47,7 @@ namespace RaltaVio.Model.Bus
 					return false;
 				if (!string.Equals(m_Createby, theOther.Createby))
 					return false;
-				if (!m_Createdate.Equals(theOther.Createdate))
+				if (!m_Createdate.Equals(theOther.m_Createdate))
 					return false;
 				return true;
 			}
@@ -506,7 +506,7 @@ namespace RaltaVio.Model.Bus
 				this.Filename=oldModel.Filename; 
 				this.Licd=oldModel.Licd; 
 				this.Createby=oldModel.Createby; 
-				this.Createdate=oldModel.Createdate; 
+				this.Createdate=oldModel.m_Createdate; 
 				this.OldValue=null;
 			}
 		}

@@ -23,7 +23,8 @@ namespace RaltaVio.Model.Bus
 			if (obj == this)
 				return true;
 
-			// Compares this object's stored fields with the other object's property getters.
+			// Compares this object's stored fields with the other object's property getters; the
+			// dates are compared field to field.
 			LeaveMsgMgnt _T = (LeaveMsgMgnt)obj;			
 			if(!m_MsgId.Equals(_T.MsgId))
 					return false;
@@ -43,11 +44,11 @@ namespace RaltaVio.Model.Bus
 					return false;
 			if(!m_Rating.Equals(_T.Rating))
 					return false;
-			if(!m_CreateDate.Equals(_T.CreateDate))
+			if(!m_CreateDate.Equals(_T.m_CreateDate))
 					return false;
 			if(!string.Equals(m_CreateBy, _T.CreateBy))
 					return false;
-			if(!m_LastUpdateDate.Equals(_T.LastUpdateDate))
+			if(!m_LastUpdateDate.Equals(_T.m_LastUpdateDate))
 					return false;
 			if(!string.Equals(m_LastUpdateBy, _T.LastUpdateBy))
 					return false;
@@ -740,9 +741,9 @@ namespace RaltaVio.Model.Bus
 				Status= _old.Status;
 				ParentId= _old.ParentId;
 				Rating= _old.Rating;
-				CreateDate= _old.CreateDate;
+				CreateDate= _old.m_CreateDate;
 				CreateBy= _old.CreateBy;
-				LastUpdateDate= _old.LastUpdateDate;
+				LastUpdateDate= _old.m_LastUpdateDate;
 				LastUpdateBy= _old.LastUpdateBy;
 				ReceiverId= _old.ReceiverId;
 				IsViewed= _old.IsViewed;

@@ -27,7 +27,7 @@ namespace RaltaVio.Model.Bus
 				if(!Equals(m_Paycode, temp.Paycode)) return false;
 				if(!Equals(m_Content, temp.Content)) return false;
 				if(!Equals(m_Createby, temp.Createby)) return false;
-				if(!m_Createdate.Equals(temp.Createdate)) return false;
+				if(!m_Createdate.Equals(temp.m_Createdate)) return false;
 				if(!Equals(m_Paymentno, temp.Paymentno)) return false;
 				if(!Equals(m_AlipayPartner, temp.AlipayPartner)) return false;
 				if(!Equals(m_AlipayKey, temp.AlipayKey)) return false;
@@ -531,7 +531,7 @@ namespace RaltaVio.Model.Bus
 				 Paycode = o.Paycode;
 				 Content = o.Content;
 				 Createby = o.Createby;
-				 Createdate = o.Createdate;
+				 Createdate = o.m_Createdate;
 				 Paymentno = o.Paymentno;
 				 AlipayPartner = o.AlipayPartner;
 				 AlipayKey = o.AlipayKey;

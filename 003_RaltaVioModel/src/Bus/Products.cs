@@ -18,26 +18,26 @@ namespace RaltaVio.Model.Bus
 			// Every field is compared, audit dates and user names included. Two copies of one
 			// record stop being equal once either gets a new Lasteupdatedate.
 			if (!m_Seqno.Equals(oth.Seqno)) return false;
-			if (!m_Title.Equals(oth.Title)) return false;
+			if (!string.Equals(m_Title, oth.Title)) return false;
 			if (!m_Type.Equals(oth.Type)) return false;
-			if (!m_Descr.Equals(oth.Descr)) return false;
-			if (!m_Feature.Equals(oth.Feature)) return false;
-			if (!m_Shortdescr.Equals(oth.Shortdescr)) return false;
+			if (!string.Equals(m_Descr, oth.Descr)) return false;
+			if (!string.Equals(m_Feature, oth.Feature)) return false;
+			if (!string.Equals(m_Shortdescr, oth.Shortdescr)) return false;
 			if (!m_Price.Equals(oth.Price)) return false;
 			if (!m_Nowprice.Equals(oth.Nowprice)) return false;
 			if (!m_Sore.Equals(oth.Sore)) return false;
-			if (!m_Keyword.Equals(oth.Keyword)) return false;
+			if (!string.Equals(m_Keyword, oth.Keyword)) return false;
 			if (!m_Isfirst.Equals(oth.Isfirst)) return false;
 			if (!m_Level.Equals(oth.Level)) return false;
-			if (!m_Createby.Equals(oth.Createby)) return false;
-			if (!m_Createdate.Equals(oth.Createdate)) return false;
-			if (!m_Lasteupdateby.Equals(oth.Lasteupdateby)) return false;
-			if (!m_Lasteupdatedate.Equals(oth.Lasteupdatedate)) return false;
+			if (!string.Equals(m_Createby, oth.Createby)) return false;
+			if (!m_Createdate.Equals(oth.m_Createdate)) return false;
+			if (!string.Equals(m_Lasteupdateby, oth.Lasteupdateby)) return false;
+			if (!m_Lasteupdatedate.Equals(oth.m_Lasteupdatedate)) return false;
 			if (!m_Licd.Equals(oth.Licd)) return false;
-			if (!m_ImgBigPath.Equals(oth.ImgBigPath)) return false;
-			if (!m_ImgSmaillPath.Equals(oth.ImgSmaillPath)) return false;
+			if (!string.Equals(m_ImgBigPath, oth.ImgBigPath)) return false;
+			if (!string.Equals(m_ImgSmaillPath, oth.ImgSmaillPath)) return false;
 			if (!m_FileListId.Equals(oth.FileListId)) return false;
-			if (!m_Code.Equals(oth.Code)) return false;
+			if (!string.Equals(m_Code, oth.Code)) return false;
 			if (!m_MailPrice.Equals(oth.MailPrice)) return false;
 			if (!m_Stocks.Equals(oth.Stocks)) return false;
 			return true;
@@ -275,7 +275,7 @@ namespace RaltaVio.Model.Bus
 		{
 			// The round trip through "yyyy-MM-dd HH:mm:ss" text drops the sub-second part and the
 			// Kind. A stored 10:15:30.750 comes back as 10:15:30 with Kind Unspecified.
-			// FillDataRow and CancelEdit read this value, not the field.
+			// FillDataRow reads this value, not the field.
 			get { return DateTime.Parse(m_Createdate.ToString("yyyy-MM-dd HH:mm:ss")); }
 			set
 			{
@@ -667,9 +667,9 @@ namespace RaltaVio.Model.Bus
 			Isfirst= oldObj.Isfirst;
 			Level= oldObj.Level;
 			Createby= oldObj.Createby;
-			Createdate= oldObj.Createdate;
+			Createdate= oldObj.m_Createdate;
 			Lasteupdateby= oldObj.Lasteupdateby;
-			Lasteupdatedate= oldObj.Lasteupdatedate;
+			Lasteupdatedate= oldObj.m_Lasteupdatedate;
 			Licd= oldObj.Licd;
 			ImgBigPath= oldObj.ImgBigPath;
 			ImgSmaillPath= oldObj.ImgSmaillPath;

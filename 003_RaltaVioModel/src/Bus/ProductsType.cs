@@ -30,31 +30,31 @@ namespace RaltaVio.Model.Bus
 			// a record by Seqno alone.
 			if (!this.m_Seqno.Equals(temp.Seqno))
 				return false;
-			if (!this.m_Title.Equals(temp.Title))
+			if (!string.Equals(this.m_Title, temp.Title))
 				return false;
 			if (!this.m_Parentid.Equals(temp.Parentid))
 				return false;
 			if (!this.m_Level.Equals(temp.Level))
 				return false;
-			if (!this.m_Showdescr.Equals(temp.Showdescr))
+			if (!string.Equals(this.m_Showdescr, temp.Showdescr))
 				return false;
-			if (!this.m_Code.Equals(temp.Code))
+			if (!string.Equals(this.m_Code, temp.Code))
 				return false;
-			if (!this.m_Keyword.Equals(temp.Keyword))
+			if (!string.Equals(this.m_Keyword, temp.Keyword))
 				return false;
-			if (!this.m_Content.Equals(temp.Content))
+			if (!string.Equals(this.m_Content, temp.Content))
 				return false;
-			if (!this.m_Filename.Equals(temp.Filename))
+			if (!string.Equals(this.m_Filename, temp.Filename))
 				return false;
 			if (!this.m_Licd.Equals(temp.Licd))
 				return false;
-			if (!this.m_Createdate.Equals(temp.Createdate))
+			if (!this.m_Createdate.Equals(temp.m_Createdate))
 				return false;
-			if (!this.m_Createby.Equals(temp.Createby))
+			if (!string.Equals(this.m_Createby, temp.Createby))
 				return false;
-			if (!this.m_Lastupdatedate.Equals(temp.Lastupdatedate))
+			if (!this.m_Lastupdatedate.Equals(temp.m_Lastupdatedate))
 				return false;
-			if (!this.m_Lastupdateby.Equals(temp.Lastupdateby))
+			if (!string.Equals(this.m_Lastupdateby, temp.Lastupdateby))
 				return false;
 			return true;
 		}
@@ -819,11 +819,10 @@ namespace RaltaVio.Model.Bus
 				this.Content = temp.Content;
 				this.Filename = temp.Filename;
 				this.Licd = temp.Licd;
-				// The snapshot's getter has already dropped fractional seconds, so restored dates
-				// are whole seconds.
-				this.Createdate = temp.Createdate;
+				// Dates come from the snapshot's fields, so fractional seconds are restored too.
+				this.Createdate = temp.m_Createdate;
 				this.Createby = temp.Createby;
-				this.Lastupdatedate = temp.Lastupdatedate;
+				this.Lastupdatedate = temp.m_Lastupdatedate;
 				this.Lastupdateby = temp.Lastupdateby;
 				// The snapshot is dropped only after all fields are copied back. A second call
 				// then does nothing.

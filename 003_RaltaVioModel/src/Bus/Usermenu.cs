@@ -31,7 +31,7 @@ namespace RaltaVio.Model.Bus
 			if(!m_Show.Equals(objSet.Show)) return false;
 			if(!string.Equals(m_Imageurl, objSet.Imageurl)) return false;
 			if(!string.Equals(m_Createby, objSet.Createby)) return false;
-			if(!m_Createdate.Equals(objSet.Createdate)) return false;
+			if(!m_Createdate.Equals(objSet.m_Createdate)) return false;
 			if(!m_Parentid.Equals(objSet.Parentid)) return false;
 			if(!m_Isdefault.Equals(objSet.Isdefault)) return false;
 			return true;
@@ -519,9 +519,9 @@ namespace RaltaVio.Model.Bus
 
 		/// <summary>
 		/// Restores each field from the snapshot through the setters, so only fields that differ go
-		/// through MarkUpdated. The snapshot's Createdate comes back through its getter, so its
-		/// fractions of a second are not restored. OldValue is cleared last because the copies read
-		/// from it. Without a snapshot nothing changes.
+		/// through MarkUpdated. The snapshot's Createdate comes back from its field, fractions of a
+		/// second included. OldValue is cleared last because the copies read from it. Without a
+		/// snapshot nothing changes.
 		/// </summary>
 		public override void CancelEdit()
 		{
@@ -536,7 +536,7 @@ namespace RaltaVio.Model.Bus
 				Show = obj.Show;
 				Imageurl = obj.Imageurl;
 				Createby = obj.Createby;
-				Createdate = obj.Createdate;
+				Createdate = obj.m_Createdate;
 				Parentid = obj.Parentid;
 				Isdefault = obj.Isdefault;
 				OldValue = null;

@@ -380,7 +380,7 @@ namespace RaltaVio.Model.Bus
 				Typename = o.Typename;
 				Typevalue = o.Typevalue;
 				State = o.State;
-				Createdt = o.Createdt;
+				Createdt = o.m_Createdt;
 				Ipaddress = o.Ipaddress;
 
 				OldValue = null;
@@ -449,7 +449,7 @@ namespace RaltaVio.Model.Bus
                 return false;
             }
             
-            if (!this.m_Createdt.Equals(co.Createdt))
+            if (!this.m_Createdt.Equals(co.m_Createdt))
             {
                 return false;
             }

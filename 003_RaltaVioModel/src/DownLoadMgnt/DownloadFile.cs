@@ -30,26 +30,26 @@ namespace RaltaVio.Model.DownLoadMgnt
                 // Every one of the 21 fields is compared, including the view and download
                 // counters. Two objects for the same id stop being equal once either counter
                 // differs. To test identity alone, compare DownloadFileId.
-                if (!m_Title.Equals(p.Title)) return false;
-                if (!m_ClassType.Equals(p.ClassType)) return false;
-                if (!m_Code.Equals(p.Code)) return false;
+                if (!string.Equals(m_Title, p.Title)) return false;
+                if (!string.Equals(m_ClassType, p.ClassType)) return false;
+                if (!string.Equals(m_Code, p.Code)) return false;
                 if (!m_ShowIdx.Equals(p.ShowIdx)) return false;
-                if (!m_FileLogo.Equals(p.FileLogo)) return false;
+                if (!string.Equals(m_FileLogo, p.FileLogo)) return false;
                 if (!m_ViewTimes.Equals(p.ViewTimes)) return false;
-                if (!m_Requests.Equals(p.Requests)) return false;
-                if (!m_SoftwareSize.Equals(p.SoftwareSize)) return false;
-                if (!m_Version.Equals(p.Version)) return false;
+                if (!string.Equals(m_Requests, p.Requests)) return false;
+                if (!string.Equals(m_SoftwareSize, p.SoftwareSize)) return false;
+                if (!string.Equals(m_Version, p.Version)) return false;
                 if (!m_DownloadTimes.Equals(p.DownloadTimes)) return false;
-                if (!m_Createby.Equals(p.Createby)) return false;
-                if (!m_Createdate.Equals(p.Createdate)) return false;
-                if (!m_Brief.Equals(p.Brief)) return false;
-                if (!m_Content.Equals(p.Content)) return false;
-                if (!m_FilePath1.Equals(p.FilePath1)) return false;
-                if (!m_FileName1.Equals(p.FileName1)) return false;
-                if (!m_FilePath2.Equals(p.FilePath2)) return false;
-                if (!m_FileName2.Equals(p.FileName2)) return false;
-                if (!m_FilePath3.Equals(p.FilePath3)) return false;
-                if (!m_FileName3.Equals(p.FileName3)) return false;
+                if (!string.Equals(m_Createby, p.Createby)) return false;
+                if (!m_Createdate.Equals(p.m_Createdate)) return false;
+                if (!string.Equals(m_Brief, p.Brief)) return false;
+                if (!string.Equals(m_Content, p.Content)) return false;
+                if (!string.Equals(m_FilePath1, p.FilePath1)) return false;
+                if (!string.Equals(m_FileName1, p.FileName1)) return false;
+                if (!string.Equals(m_FilePath2, p.FilePath2)) return false;
+                if (!string.Equals(m_FileName2, p.FileName2)) return false;
+                if (!string.Equals(m_FilePath3, p.FilePath3)) return false;
+                if (!string.Equals(m_FileName3, p.FileName3)) return false;
                 return true;
             }
         }
@@ -469,8 +469,8 @@ namespace RaltaVio.Model.DownLoadMgnt
                 // This round-trips the stored value through text with whole seconds. Fractional
                 // seconds are dropped and Kind comes back as Unspecified: a stored 10:15:30.750
                 // reads as 10:15:30. Formatting and parsing both use the current culture, so the
-                // two steps agree. FillDataRow and CancelEdit read through this getter and so
-                // carry the truncated value.
+                // two steps agree. FillDataRow reads through this getter and so carries the
+                // truncated value.
                 return DateTime.Parse(m_Createdate.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             set
@@ -963,8 +963,8 @@ namespace RaltaVio.Model.DownLoadMgnt
         public override void CancelEdit()
         {
             // Restores through the property setters, so each field that actually changes calls
-            // MarkUpdated. Createdate is read through the old object's getter and loses any
-            // fractional seconds. If OldValue is null or not a DownloadFile, nothing happens.
+            // MarkUpdated. Createdate is read from the old object's field, fractional seconds
+            // included. If OldValue is null or not a DownloadFile, nothing happens.
             DownloadFile oldValue = this.OldValue as DownloadFile;
             if (null != oldValue)
             {
@@ -980,7 +980,7 @@ namespace RaltaVio.Model.DownLoadMgnt
                 this.Version = oldValue.Version;
                 this.DownloadTimes = oldValue.DownloadTimes;
                 this.Createby = oldValue.Createby;
-                this.Createdate = oldValue.Createdate;
+                this.Createdate = oldValue.m_Createdate;
                 this.Brief = oldValue.Brief;
                 this.Content = oldValue.Content;
                 this.FilePath1 = oldValue.FilePath1;

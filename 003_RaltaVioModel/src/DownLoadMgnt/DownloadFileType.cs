@@ -28,13 +28,13 @@ namespace RaltaVio.Model.DownLoadMgnt
 			DownloadFileType c = (DownloadFileType)obj;            			
 			if( ! m_DownloadFileTypeId.Equals(c.DownloadFileTypeId ) )
 				return false;
-			if( ! m_TypeName.Equals(c.TypeName ) )
+			if( ! string.Equals(m_TypeName, c.TypeName ) )
 				return false;
-			if( ! m_Desc.Equals(c.Desc ) )
+			if( ! string.Equals(m_Desc, c.Desc ) )
 				return false;
-			if( ! m_Createby.Equals(c.Createby ) )
+			if( ! string.Equals(m_Createby, c.Createby ) )
 				return false;
-			if( ! m_Createdate.Equals(c.Createdate ) )
+			if( ! m_Createdate.Equals(c.m_Createdate ) )
 				return false;
 			if( ! m_Lcid.Equals(c.Lcid ) )
 				return false;
@@ -385,8 +385,8 @@ namespace RaltaVio.Model.DownLoadMgnt
 		#region CancelEdit
 		/// <summary>
 		/// Values are restored through the setters, so each field that differs calls MarkUpdated.
-		/// tmp.Createdate passes through the getter, so the restored date has no fractional
-		/// seconds. OldValue is cleared last, so a repeated call does nothing.
+		/// Createdate is taken from tmp's field, so fractional seconds are restored too.
+		/// OldValue is cleared last, so a repeated call does nothing.
 		/// </summary>
 		public override void CancelEdit()
 		{
@@ -397,7 +397,7 @@ namespace RaltaVio.Model.DownLoadMgnt
 				TypeName = tmp.TypeName;
 				Desc = tmp.Desc;
 				Createby = tmp.Createby;
-				Createdate = tmp.Createdate;
+				Createdate = tmp.m_Createdate;
 				Lcid = tmp.Lcid;
 				OldValue = null;
 			}

@@ -34,16 +34,16 @@ namespace RaltaVio.Model.NewsManager
 			Newstype newstypeObj = (Newstype)obj;
 			if (!m_Seqno.Equals(newstypeObj.Seqno)) return false;
 			// Equals compares this object's raw fields with the other object's property getters,
-			// so the two date fields are matched against the truncated values the getters return.
+			// except the two dates, which are matched field to field with full precision.
 			if (!string.Equals(m_Title, newstypeObj.Title)) return false;
 			if (!string.Equals(m_Code, newstypeObj.Code)) return false;
 			if (!m_Parentid.Equals(newstypeObj.Parentid)) return false;
 			if (!string.Equals(m_Content, newstypeObj.Content)) return false;
 			if (!string.Equals(m_Showcontent, newstypeObj.Showcontent)) return false;
 			if (!string.Equals(m_Createby, newstypeObj.Createby)) return false;
-			if (!m_Createdate.Equals(newstypeObj.Createdate)) return false;
+			if (!m_Createdate.Equals(newstypeObj.m_Createdate)) return false;
 			if (!string.Equals(m_Lasteupdateby, newstypeObj.Lasteupdateby)) return false;
-			if (!m_Lasteupdatedate.Equals(newstypeObj.Lasteupdatedate)) return false;
+			if (!m_Lasteupdatedate.Equals(newstypeObj.m_Lasteupdatedate)) return false;
 			if (!m_Licd.Equals(newstypeObj.Licd)) return false;
 			return true;
 		}
@@ -615,9 +615,9 @@ namespace RaltaVio.Model.NewsManager
                 Content = oldObj.Content;
                 Showcontent = oldObj.Showcontent;
                 Createby = oldObj.Createby;
-                Createdate = oldObj.Createdate;
+                Createdate = oldObj.m_Createdate;
                 Lasteupdateby = oldObj.Lasteupdateby;
-                Lasteupdatedate = oldObj.Lasteupdatedate;
+                Lasteupdatedate = oldObj.m_Lasteupdatedate;
                 Licd = oldObj.Licd;
 
                 // OldValue is cleared only after all fields are restored, so a second call does

@@ -29,19 +29,19 @@ namespace RaltaVio.Model.OnlineService
 			BaseMyChatTools c = (BaseMyChatTools)obj;            			
 			if( ! m_BaseMyChatToolsId.Equals(c.BaseMyChatToolsId ) )
 				return false;
-			if( ! m_ChatToolCode.Equals(c.ChatToolCode ) )
+			if( ! string.Equals(m_ChatToolCode, c.ChatToolCode ) )
 				return false;
-			if( ! m_ChatToolName.Equals(c.ChatToolName ) )
+			if( ! string.Equals(m_ChatToolName, c.ChatToolName ) )
 				return false;
-			if( ! m_ChatNum.Equals(c.ChatNum ) )
+			if( ! string.Equals(m_ChatNum, c.ChatNum ) )
 				return false;
-			if( ! m_ShowName.Equals(c.ShowName ) )
+			if( ! string.Equals(m_ShowName, c.ShowName ) )
 				return false;
-			if( ! m_ChatStyle.Equals(c.ChatStyle ) )
+			if( ! string.Equals(m_ChatStyle, c.ChatStyle ) )
 				return false;
-			if( ! m_Createby.Equals(c.Createby ) )
+			if( ! string.Equals(m_Createby, c.Createby ) )
 				return false;
-			if( ! m_LinkContent.Equals(c.LinkContent ) )
+			if( ! string.Equals(m_LinkContent, c.LinkContent ) )
 				return false;
 
 			return true;

@@ -83,13 +83,13 @@ namespace RaltaVio.Model.Bus.QueryO
         {
             _Msg_Title = string.Empty;
             _Mainid = 0;
-            // Dates are held as yyyy-MM-dd strings from local time; AddMonths clamps to the last
-            // day of a shorter month, so a 31st becomes the 30th or February's end.
+            // The default range runs from a month ago to today. Dates are held as yyyy-MM-dd
+            // strings from local time; AddMonths clamps to the last day of a shorter month, so a
+            // 31st becomes the 30th or February's end.
             DateTime nowDate = DateTime.Now;
             nowDate = nowDate.AddMonths(-1);
             _Create_DateS = nowDate.ToString("yyyy-MM-dd");
             nowDate = DateTime.Now;
-            nowDate = nowDate.AddMonths(-1);
             _Create_DateE = nowDate.ToString("yyyy-MM-dd");
             _UserName = string.Empty;
             _parent_id = 0;
