@@ -74,10 +74,6 @@ namespace RaltaVio.Business.Bus
                         obj.Mainid = obj.MsgId;
                         obj.ParentId = 0;
                     }
-                    else if (obj.ParentId == 0)
-                    {
-                        obj.ParentId = GetMsgIdByMainid(obj.Mainid);
-                    }
                     this.Update(obj);
                 }
             }
