@@ -78,6 +78,9 @@ namespace RaltaVio.Tests.Model
             ResUser member = new ResUser();
             member.CreateDate = new DateTime(2024, 1, 31, 10, 20, 30, 500);
             Assert.Equal(member, member.Clone());
+            BusIssueInfo notice = new BusIssueInfo();
+            notice.Createdate = new DateTime(2024, 1, 31, 10, 20, 30, 500);
+            Assert.Equal(notice, notice.Clone());
             Assert.True(new Hashtable { { new ResUser.Key(5), member } }.ContainsKey(new ResUser.Key(5)));
         }
     }

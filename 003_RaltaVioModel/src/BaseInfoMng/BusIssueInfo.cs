@@ -662,10 +662,10 @@ namespace RaltaVio.Model.BaseInfoMng
 						if( ! string.Equals(m_Createby, instance.Createby) )
 				return false;
 
-						if( ! m_Createdate.Equals(instance.Createdate) )
+						if( ! m_Createdate.Equals(instance.m_Createdate) )
 				return false;
 
-						if( ! m_LasteUpdateDate.Equals(instance.LasteUpdateDate) )
+						if( ! m_LasteUpdateDate.Equals(instance.m_LasteUpdateDate) )
 				return false;
 
 						if( ! string.Equals(m_LasteUpdateBy, instance.LasteUpdateBy) )
