@@ -38,8 +38,7 @@ namespace RaltaVio.DataAccess
         {
             get
             {
-                object obj = HttpContext.Current.Cache[cacheName];
-                return obj;
+                return HttpContext.Current.Cache[cacheName];
             }
             set
             {
