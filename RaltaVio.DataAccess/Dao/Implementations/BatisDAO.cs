@@ -101,10 +101,10 @@ namespace RaltaVio.DataAccess.Dao.Implementations
 
                 IDbDataAdapter adapter =
                     SqlMap.LocalSession.CreateDataAdapter(selectCommand);
-                DataSet dt = new DataSet();
-                adapter.Fill(dt);
+                DataSet ds = new DataSet();
+                adapter.Fill(ds);
 
-                return dt.Tables[0];
+                return ds.Tables[0];
 
             }
             catch (Exception e)
@@ -132,10 +132,10 @@ namespace RaltaVio.DataAccess.Dao.Implementations
                     throw new NotSupportedException("Not support skip GetDataTable");
                 }
                 
-                DataSet dt = new DataSet();
-                adapter.Fill(dt, skipResults, maxResults,"result");
+                DataSet ds = new DataSet();
+                adapter.Fill(ds, skipResults, maxResults,"result");
 
-                return dt.Tables["result"];
+                return ds.Tables["result"];
 
             }
             catch (Exception e)
