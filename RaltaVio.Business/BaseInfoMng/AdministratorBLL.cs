@@ -119,14 +119,12 @@ namespace RaltaVio.Business.BaseInfoMng
 
         public int Update(Administrator obj)
         {
-            int iRet = ISqlDao.Update(obj);
-            return iRet;
+            return ISqlDao.Update(obj);
         }
 
         public int Delete(Administrator obj)
         {
-            int iRet = ISqlDao.Delete(obj.Seqno);
-            return iRet;
+            return ISqlDao.Delete(obj.Seqno);
         }
     }
 

@@ -61,14 +61,11 @@ namespace RaltaVio.Business.BaseInfoMng
         }
         public int Update(BaseDictTag obj)
         {
-            int res = ISqlDao.Update(obj);
-            return res;
+            return ISqlDao.Update(obj);
         }
         public int Delete(BaseDictTag obj)
         {
-            int res = 0;
-            res = ISqlDao.Delete(obj.BaseDictTagId);
-            return res;
+            return ISqlDao.Delete(obj.BaseDictTagId);
         }
         #endregion
 

@@ -99,16 +99,14 @@ namespace RaltaVio.Business.BaseInfoMng
         public int Update(BaseHomePics obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
 #endregion [Code] 
         }
 
         public int Delete(BaseHomePics obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Delete(obj.BaseHomePicsId);
-            return ret;
+            return this.ISqlDao.Delete(obj.BaseHomePicsId);
 #endregion [Code]
         }
 

@@ -84,14 +84,11 @@ namespace RaltaVio.Business.BaseInfoMng
         }
         public int Update(BaseTemplates obj)
         {
-            int res = ISqlDao.Update(obj);
-            return res;
+            return ISqlDao.Update(obj);
         }
         public int Delete(BaseTemplates obj)
         {
-            int res = 0;
-            res = ISqlDao.Delete(obj.TemplateId);
-            return res;
+            return ISqlDao.Delete(obj.TemplateId);
         }
         #endregion
 

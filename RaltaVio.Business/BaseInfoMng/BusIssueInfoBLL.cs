@@ -146,9 +146,7 @@ namespace RaltaVio.Business.BaseInfoMng
         /// <returns>操作影响的记录个数</returns>
         public int Update(BusIssueInfo obj)
         {
-            int rows = this.ISqlDao.Update(obj);
-
-            return rows;
+            return this.ISqlDao.Update(obj);
         }
 
         /// <summary>
@@ -158,9 +156,7 @@ namespace RaltaVio.Business.BaseInfoMng
         /// <returns>大于0-成功,其它-失败</returns>
         public int Delete(BusIssueInfo obj)
         {
-            int rows = this.ISqlDao.Delete(obj.Seqno);
-
-            return rows;
+            return this.ISqlDao.Delete(obj.Seqno);
         }
 
         #region 定义单件模式使用的变量

@@ -105,15 +105,13 @@ namespace RaltaVio.Business.BaseInfoMng
 
     public int Update( Companyinfo obj )
     {
-        int result = ISqlDao.Update( obj );
-        return result;
+        return ISqlDao.Update( obj );
 
     }
 
     public int Delete( Companyinfo obj )
     {
-        int result = ISqlDao.Delete( obj.Seqno );
-        return result;
+        return ISqlDao.Delete( obj.Seqno );
     }
     #endregion
 }

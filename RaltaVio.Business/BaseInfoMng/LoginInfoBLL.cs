@@ -70,16 +70,14 @@ namespace RaltaVio.Business.BaseInfoMng
         public int Update(LoginInfo obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
 #endregion [Code] 
         }
 
         public int Delete(LoginInfo obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Delete(obj.Seqno);
-            return ret;
+            return this.ISqlDao.Delete(obj.Seqno);
 #endregion [Code]
         }
 

@@ -150,16 +150,14 @@ namespace RaltaVio.Business.BaseInfoMng
         public int Update(ResUser obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
 #endregion [Code] 
         }
 
         public int Delete(ResUser obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Delete(obj.ResUserId);
-            return ret;
+            return this.ISqlDao.Delete(obj.ResUserId);
 #endregion [Code]
         }
 

@@ -76,15 +76,13 @@ namespace RaltaVio.Business.Bus
 
     public int Update( BaseExpressInc obj )
     {
-        int result = ISqlDao.Update( obj );
-        return result;
+        return ISqlDao.Update( obj );
 
     }
 
     public int Delete( BaseExpressInc obj )
     {
-        int result = ISqlDao.Delete( obj.Seqno );
-        return result;
+        return ISqlDao.Delete( obj.Seqno );
     }
     #endregion
 }

@@ -106,8 +106,7 @@ namespace RaltaVio.Business.Bus
 
             string foder = string.Format(HttpContext.Current.Server.MapPath("~/UpLoadFile/{0}/img/"), AppContext.CurrentAdministrator.Createby);
 
-            string result = SaveFile(UploadFile, foder);
-            return result;
+            return SaveFile(UploadFile, foder);
         }
 
         public static string  ShowBigImg(string  Finame)
@@ -276,15 +275,13 @@ namespace RaltaVio.Business.Bus
 
     public int Update( FileList obj )
     {
-        int result = ISqlDao.Update( obj );
-        return result;
+        return ISqlDao.Update( obj );
 
     }
 
     public int Delete( FileList obj )
     {
-        int result = ISqlDao.Delete( obj.Seqno );
-        return result;
+        return ISqlDao.Delete( obj.Seqno );
     }
     #endregion
 }

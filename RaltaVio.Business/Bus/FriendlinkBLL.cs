@@ -74,14 +74,12 @@ namespace RaltaVio.Business.Bus
 
         public int Update(Friendlink obj)
         {
-            int iRet = ISqlDao.Update(obj);
-            return iRet;
+            return ISqlDao.Update(obj);
         }
 
         public int Delete(Friendlink obj)
         {
-            int iRet = ISqlDao.Delete(obj.Seqno);
-            return iRet;
+            return ISqlDao.Delete(obj.Seqno);
         }
     }
 

@@ -195,8 +195,7 @@ namespace RaltaVio.Business.Bus
             }
 
             sql += "order by Msg_ID desc";
-            DataTable dt = GetDataTable(sql);
-            return dt;
+            return GetDataTable(sql);
         }
 
         /// <summary>
@@ -456,9 +455,7 @@ namespace RaltaVio.Business.Bus
         /// <returns>操作影响的记录个数</returns>
         public int Update(LeaveMsgMgnt obj)
         {
-            int rows = this.ISqlDao.Update(obj);
-
-            return rows;
+            return this.ISqlDao.Update(obj);
         }
 
         /// <summary>
@@ -468,9 +465,7 @@ namespace RaltaVio.Business.Bus
         /// <returns>大于0-成功,其它-失败</returns>
         public int Delete(LeaveMsgMgnt obj)
         {
-            int rows = this.ISqlDao.Delete(obj.MsgId);
-
-            return rows;
+            return this.ISqlDao.Delete(obj.MsgId);
         }
 
 

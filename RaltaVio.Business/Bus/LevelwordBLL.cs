@@ -89,16 +89,14 @@ namespace RaltaVio.Business.Bus
         public int Update(Levelword obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
 #endregion [Code] 
         }
 
         public int Delete(Levelword obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Delete(obj.Levelwordid);
-            return ret;
+            return this.ISqlDao.Delete(obj.Levelwordid);
 #endregion [Code]
         }
 

@@ -157,14 +157,11 @@ namespace RaltaVio.Business.Bus
         }
         public int Update(Myallchild obj)
         {
-            int res = ISqlDao.Update(obj);
-            return res;
+            return ISqlDao.Update(obj);
         }
         public int Delete(Myallchild obj)
         {
-            int res = 0;
-            res = ISqlDao.Delete(obj.Seqno);
-            return res;
+            return ISqlDao.Delete(obj.Seqno);
         }
         #endregion
 

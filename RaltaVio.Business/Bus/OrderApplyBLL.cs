@@ -153,27 +153,20 @@ namespace RaltaVio.Business.Bus
         {
             string sql = @"select * from  Order_Apply as a  where a.Order_Apply_ID={0}  ";
             sql = string.Format(sql, Order_Apply_ID);
-            DataTable dt = GetDataTable(sql);
-            return dt;
+            return GetDataTable(sql);
         }
 
 
 
         public string GetUsernoByOrderid(string Orderid)
         {
-            string username = "";
-
             OrderApply order = GetInstance().Get(new OrderApply.Key(int.Parse(Orderid)));
-            username = order.ResUserNo;
-            return username;
+            return order.ResUserNo;
         }
         public string GetSellerByOrderid(string Orderid)
         {
-            string username = "";
-
             OrderApply order = GetInstance().Get(new OrderApply.Key(int.Parse(Orderid)));
-            username = order.ProductSeller;
-            return username;
+            return order.ProductSeller;
         }
 
         public DataTable MyOrderStat()
@@ -240,14 +233,11 @@ namespace RaltaVio.Business.Bus
         }
         public int Update(OrderApply obj)
         {
-            int res = ISqlDao.Update(obj);
-            return res;
+            return ISqlDao.Update(obj);
         }
         public int Delete(OrderApply obj)
         {
-            int res = 0;
-            res = ISqlDao.Delete(obj.OrderApplyId);
-            return res;
+            return ISqlDao.Delete(obj.OrderApplyId);
         }
         #endregion
 

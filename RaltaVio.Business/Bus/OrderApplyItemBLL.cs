@@ -67,8 +67,7 @@ namespace RaltaVio.Business.Bus
         {
             string strSql = " select * from   Order_Apply_Item as a where a.Order_Apply_ID={0} ";
             strSql = string.Format(strSql,Order_Apply_ID);
-            DataTable dt=GetDataTable(strSql);
-            return dt;
+            return GetDataTable(strSql);
         }
         #endregion
 
@@ -130,16 +129,14 @@ namespace RaltaVio.Business.Bus
         public int Update(OrderApplyItem obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
 #endregion [Code] 
         }
 
         public int Delete(OrderApplyItem obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Delete(obj.OrderApplyItemId);
-            return ret;
+            return this.ISqlDao.Delete(obj.OrderApplyItemId);
 #endregion [Code]
         }
 

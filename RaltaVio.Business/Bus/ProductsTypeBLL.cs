@@ -108,10 +108,7 @@ namespace RaltaVio.Business.Bus
         /// <returns></returns>
         public string GetPathName(string productsTypeTreeId)
         {
-            string result = "";
-            result = GetClassNameById(productsTypeTreeId, "～");
-
-            return result;
+            return GetClassNameById(productsTypeTreeId, "～");
         }
         public string GetSubTreeType(string Parentid)
         {
@@ -212,8 +209,7 @@ namespace RaltaVio.Business.Bus
         {
             string sql = "select * from Products_Type where Parentid =" + int.Parse(ParentID);
             DataTable dt = GetInstance().GetDataTable(sql);
-            IList ilist = ProductsType.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName);
-            return ilist;
+            return ProductsType.Dt2Objs(dt, BaseModel.ColumnNameEnum.DBName);
         }
 
         //绑定树型下拉列表
@@ -396,15 +392,13 @@ namespace RaltaVio.Business.Bus
 
     public int Update( ProductsType obj )
     {
-        int result = ISqlDao.Update( obj );
-        return result;
+        return ISqlDao.Update( obj );
 
     }
 
     public int Delete( ProductsType obj )
     {
-        int result = ISqlDao.Delete( obj.Seqno );
-        return result;
+        return ISqlDao.Delete( obj.Seqno );
     }
     #endregion
     }

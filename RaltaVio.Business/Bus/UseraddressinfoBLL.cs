@@ -47,8 +47,7 @@ namespace RaltaVio.Business.Bus
         {
             // Returns every address of the user, or an empty table when there are none. Null is
             // treated as an empty user number.
-            DataTable dt = GetDataTable(string.Format("select * from Useraddressinfo  where Res_User_NO = '{0}'", (creater ?? "").Replace("'", "''")));
-            return dt;
+            return GetDataTable(string.Format("select * from Useraddressinfo  where Res_User_NO = '{0}'", (creater ?? "").Replace("'", "''")));
         }
 
         #region 定义单件模式使用的变量
@@ -130,9 +129,7 @@ namespace RaltaVio.Business.Bus
         /// <returns>操作影响的记录个数</returns>
         public int Update(Useraddressinfo obj)
         {
-            int rows = this.ISqlDao.Update(obj);
-
-            return rows;
+            return this.ISqlDao.Update(obj);
         }
 
         /// <summary>
@@ -143,9 +140,7 @@ namespace RaltaVio.Business.Bus
         public int Delete(Useraddressinfo obj)
         {
             // Only Seqno is used to pick the row to delete.
-            int rows = this.ISqlDao.Delete(obj.Seqno);
-
-            return rows;
+            return this.ISqlDao.Delete(obj.Seqno);
         }
 
     }

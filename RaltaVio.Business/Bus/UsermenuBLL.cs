@@ -336,14 +336,12 @@ namespace RaltaVio.Business.Bus
 
         public int Update(Usermenu obj)
         {
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
         }
 
         public int Delete(Usermenu obj)
         {
-            int ret = this.ISqlDao.Delete(obj.Seqno);
-            return ret;
+            return this.ISqlDao.Delete(obj.Seqno);
         }
 
         // Singleton BLL Interface

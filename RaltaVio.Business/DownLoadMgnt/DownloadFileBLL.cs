@@ -129,14 +129,11 @@ namespace RaltaVio.Business.DownLoadMgnt
         }
         public int Update(DownloadFile obj)
         {
-            int res = ISqlDao.Update(obj);
-            return res;
+            return ISqlDao.Update(obj);
         }
         public int Delete(DownloadFile obj)
         {
-            int res = 0;
-            res = ISqlDao.Delete(obj.DownloadFileId);
-            return res;
+            return ISqlDao.Delete(obj.DownloadFileId);
         }
         #endregion
 

@@ -251,9 +251,7 @@ namespace RaltaVio.Business.NewsManager
         /// <returns>操作影响的记录个数</returns>
         public int Update(News obj)
         {
-            int rows = this.ISqlDao.Update(obj);
-
-            return rows;
+            return this.ISqlDao.Update(obj);
         }
 
         /// <summary>
@@ -263,9 +261,7 @@ namespace RaltaVio.Business.NewsManager
         /// <returns>大于0-成功,其它-失败</returns>
         public int Delete(News obj)
         {
-            int rows = this.ISqlDao.Delete(obj.Seqno);
-
-            return rows;
+            return this.ISqlDao.Delete(obj.Seqno);
         }
 
        

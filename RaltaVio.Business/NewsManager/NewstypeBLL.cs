@@ -255,9 +255,7 @@ namespace RaltaVio.Business.NewsManager
         /// <returns>操作影响的记录个数</returns>
         public int Update(Newstype obj)
         {
-            int rows = this.ISqlDao.Update(obj);
-
-            return rows;
+            return this.ISqlDao.Update(obj);
         }
 
         /// <summary>
@@ -267,9 +265,7 @@ namespace RaltaVio.Business.NewsManager
         /// <returns>大于0-成功,其它-失败</returns>
         public int Delete(Newstype obj)
         {
-            int rows = this.ISqlDao.Delete(obj.Seqno);
-
-            return rows;
+            return this.ISqlDao.Delete(obj.Seqno);
         }
 
        

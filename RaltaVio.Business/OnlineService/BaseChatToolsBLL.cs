@@ -89,16 +89,14 @@ namespace RaltaVio.Business.OnlineService
         public int Update(BaseChatTools obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Update(obj);
-            return ret;
+            return this.ISqlDao.Update(obj);
 #endregion [Code] 
         }
 
         public int Delete(BaseChatTools obj)
         {
 #region [Code]
-            int ret = this.ISqlDao.Delete(obj.Seqno);
-            return ret;
+            return this.ISqlDao.Delete(obj.Seqno);
 #endregion [Code]
         }
 

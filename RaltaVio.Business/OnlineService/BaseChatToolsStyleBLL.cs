@@ -63,14 +63,12 @@ namespace RaltaVio.Business.OnlineService
 
         public int Update(BaseChatToolsStyle obj)
         {
-            int iRet = ISqlDao.Update(obj);
-            return iRet;
+            return ISqlDao.Update(obj);
         }
 
         public int Delete(BaseChatToolsStyle obj)
         {
-            int iRet = ISqlDao.Delete(obj.BaseChatToolsStyleId);
-            return iRet;
+            return ISqlDao.Delete(obj.BaseChatToolsStyleId);
         }
     }
 
