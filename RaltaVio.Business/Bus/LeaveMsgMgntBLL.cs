@@ -12,14 +12,6 @@ using System.Net;
 using RaltaVio.FrameWork;
 using RaltaVio.Business;
 using RaltaVio.Business.Bus;
-using System.Data;
-using System.Collections.Generic;
-
-
-using RaltaVio.FrameWork;
-using RaltaVio.Business;
-using RaltaVio.Business.Bus;
-using RaltaVio.Business;
 
 
 namespace RaltaVio.Business.Bus

@@ -6,7 +6,6 @@ using System.Data;
 using System.Collections.Generic;
 using RaltaVio.FrameWork;
 using RaltaVio.Business;
-using RaltaVio.Business;
 using RaltaVio.Business.Bus;
 
 #endregion
