@@ -45,8 +45,8 @@ namespace RaltaVio.Business.Bus
         public static string  SaveProductImg(HtmlInputFile UploadFile,bool HaveSmall)
         {
             string orgfile = UploadFile.PostedFile.FileName;
-            string bigPngFileName = HttpContext.Current.Server.MapPath(AppContext .UserFileFoder + "/bigimg") ;
-            string smallPngFileName = HttpContext.Current.Server.MapPath(AppContext.UserFileFoder + "/smallimg");
+            string bigImgFolder = HttpContext.Current.Server.MapPath(AppContext .UserFileFoder + "/bigimg") ;
+            string smallImgFolder = HttpContext.Current.Server.MapPath(AppContext.UserFileFoder + "/smallimg");
 
             if (string.IsNullOrEmpty(orgfile))
                 return string.Empty;
@@ -55,25 +55,25 @@ namespace RaltaVio.Business.Bus
             if (IsScript(newfile))
                 return string.Empty;
 
-            if (!Directory.Exists(bigPngFileName))
+            if (!Directory.Exists(bigImgFolder))
             {
-                Directory.CreateDirectory(bigPngFileName);
+                Directory.CreateDirectory(bigImgFolder);
             }
-            if (!Directory.Exists(smallPngFileName))
+            if (!Directory.Exists(smallImgFolder))
             {
-                Directory.CreateDirectory(smallPngFileName);
+                Directory.CreateDirectory(smallImgFolder);
             }
 
             string fileName = AppContext.CurrentAdministrator.UserName  + DateTime.Now.Ticks.ToString() + newfile.Extension;
 
 
-            string bigPngFull =Path .Combine(bigPngFileName, fileName) ;
-            UploadFile.PostedFile.SaveAs( bigPngFull );
+            string bigImgFile =Path .Combine(bigImgFolder, fileName) ;
+            UploadFile.PostedFile.SaveAs( bigImgFile );
 
             if (HaveSmall)
             {
-                string smallPngFull = Path.Combine( smallPngFileName, fileName);
-                CreateSmallImage.MakeSPic(140, 140, bigPngFull , smallPngFull);
+                string smallImgFile = Path.Combine( smallImgFolder, fileName);
+                CreateSmallImage.MakeSPic(140, 140, bigImgFile , smallImgFile);
             }
 
             return fileName;
