@@ -34,21 +34,21 @@ namespace RaltaVio.Business.NewsManager
                                        "  and {1}", (code ?? "").Replace("'", "''"), condition);
             DataTable dt = NewstypeBLL.GetInstance().GetDataTable(sql);
 
-            DataTable dt_buy = new DataTable();
-            dt_buy.Columns.Add("ParentID");
-            dt_buy.Columns.Add("title");
-            dt_buy.Columns.Add("seqno");
+            DataTable dt_tree = new DataTable();
+            dt_tree.Columns.Add("ParentID");
+            dt_tree.Columns.Add("title");
+            dt_tree.Columns.Add("seqno");
             // A fresh instance is used because TreeListData changes symbolf and symbol. Using the
             // shared singleton would mix prefixes between concurrent binds.
-            NewstypeBLL ButSql = new NewstypeBLL();
+            NewstypeBLL newstypeBLL = new NewstypeBLL();
             // The walk starts at ParentID 0, so rows whose parent chain never reaches 0 are not in
-            // dt_buy.
-            ButSql.TreeListData("0", dt, dt_buy);
+            // dt_tree.
+            newstypeBLL.TreeListData("0", dt, dt_tree);
             // If the tree walk produced nothing, the flat result is bound instead, with no
             // indentation.
-            if (dt_buy != null && dt_buy.Rows.Count > 0)
+            if (dt_tree != null && dt_tree.Rows.Count > 0)
             {
-                listControl.DataSource = dt_buy;
+                listControl.DataSource = dt_tree;
             }
             else
             {
