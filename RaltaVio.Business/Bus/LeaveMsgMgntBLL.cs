@@ -103,20 +103,20 @@ namespace RaltaVio.Business.Bus
 
         /// <summary>
         /// Relies on the order from GetLeaveMsgs: each first message followed by its replies.
-        /// ptmpid holds the previous message's ParentId, so the first reply opens the reply div and
+        /// prevParentId holds the previous message's ParentId, so the first reply opens the reply div and
         /// the next first message closes it, or the end of the list when the last message is a reply.
         /// </summary>
         public string GetMsgsHtml(LeaveMsgKeyType keyType, string keyValue)
         {
             List<LeaveMsgMgnt> list = GetLeaveMsgs(keyType, keyValue);
             StringBuilder sb = new StringBuilder();
-            int ptmpid=0;
+            int prevParentId=0;
             foreach (LeaveMsgMgnt l in list)
             {
                
                 if (l.ParentId != 0)
                 {
-                    if (ptmpid == 0)
+                    if (prevParentId == 0)
                     {
                         sb.Append("<div class='divReply'>");
                     }
@@ -130,7 +130,7 @@ namespace RaltaVio.Business.Bus
                 }
                 else
                 {
-                    if (ptmpid != 0)
+                    if (prevParentId != 0)
                     {
                         sb.Append("</div>");
                     }
@@ -140,9 +140,9 @@ namespace RaltaVio.Business.Bus
                     sb.Append("<BR>");
                     sb.Append("<BR>");
                 }
-                ptmpid = l.ParentId;
+                prevParentId = l.ParentId;
             }
-            if (ptmpid != 0)
+            if (prevParentId != 0)
             {
                 sb.Append("</div>");
             }

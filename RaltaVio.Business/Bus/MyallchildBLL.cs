@@ -19,27 +19,27 @@ namespace RaltaVio.Business.Bus
             this.Execute(sql);
 
 
-            DataTable Child_Ds = GetMyChild(Seqno);
+            DataTable Child_Dt = GetMyChild(Seqno);
 
-            DataRow OwnMychild = Child_Ds.NewRow();
+            DataRow OwnMychild = Child_Dt.NewRow();
             OwnMychild["Mainid"] = 0;
             OwnMychild["Mychildid"] = Seqno;
             OwnMychild["Type"] = Type;
-            Child_Ds.Rows.Add(OwnMychild);
+            Child_Dt.Rows.Add(OwnMychild);
 
-            DataTable Parent_DS = GetMyParent(NewParentid);
+            DataTable Parent_Dt = GetMyParent(NewParentid);
             if (NewParentid > 0)
             {
-                DataRow OwnMyParent = Parent_DS.NewRow();
+                DataRow OwnMyParent = Parent_Dt.NewRow();
                 OwnMyParent["Mainid"] = NewParentid;
                 OwnMyParent["Mychildid"] = 0;
                 OwnMyParent["Type"] = Type;
-                Parent_DS.Rows.Add(OwnMyParent);
+                Parent_Dt.Rows.Add(OwnMyParent);
 
             }
-            foreach (DataRow dr in Parent_DS.Rows)
+            foreach (DataRow dr in Parent_Dt.Rows)
             {
-                foreach (DataRow drchild in Child_Ds.Rows)
+                foreach (DataRow drchild in Child_Dt.Rows)
                 {
                     Myallchild obj = new Myallchild();
                     obj.Type = Type;
@@ -64,16 +64,16 @@ namespace RaltaVio.Business.Bus
         public void AddParent(int childid, int NewParentid,string Type)
         {
  
-            DataTable Parent_DS = GetMyParent(NewParentid);
+            DataTable Parent_Dt = GetMyParent(NewParentid);
 
-            DataRow OwnMyParent = Parent_DS.NewRow();
+            DataRow OwnMyParent = Parent_Dt.NewRow();
             OwnMyParent["Mainid"] = NewParentid;
             OwnMyParent["Mychildid"] = 0;
             OwnMyParent["Type"] = Type;
-            Parent_DS.Rows.Add(OwnMyParent);
+            Parent_Dt.Rows.Add(OwnMyParent);
 
 
-            foreach (DataRow dr in Parent_DS.Rows)
+            foreach (DataRow dr in Parent_Dt.Rows)
             {
                 Myallchild obj = new Myallchild();
                 obj.Type = Type;

@@ -43,23 +43,23 @@ namespace RaltaVio.Business.Bus
         public void Submit(OrderApply obj, List<ShoppingCarEntriy> list)
         {
             Submit(obj);
-            List<OrderApplyItem> its = new List<OrderApplyItem>();
-            foreach (ShoppingCarEntriy ss in list)
+            List<OrderApplyItem> items = new List<OrderApplyItem>();
+            foreach (ShoppingCarEntriy entry in list)
             {
                 OrderApplyItem oi = new OrderApplyItem();
-                oi.ProductId = int.Parse(ss.ProductId);
+                oi.ProductId = int.Parse(entry.ProductId);
                 oi.OrderApplyId = obj.OrderApplyId;
                 oi.LasteUpdateDate = System.DateTime.Now;
                 oi.CreateDate = System.DateTime.Now;
                 oi.Count = list.Count;
-                oi.Tatol = Convert.ToDouble(ss.Total);
+                oi.Tatol = Convert.ToDouble(entry.Total);
                 oi.Vaild = 1;
-                oi.ProductName = ss.Name;
-                oi.Count = ss.Count;
-                oi.UnitPrice = Convert.ToDouble(ss.Price);
-                its.Add(oi);
+                oi.ProductName = entry.Name;
+                oi.Count = entry.Count;
+                oi.UnitPrice = Convert.ToDouble(entry.Price);
+                items.Add(oi);
             }
-            OrderApplyItemBLL.GetInstance().Submit(its, obj.OrderApplyId.ToString());
+            OrderApplyItemBLL.GetInstance().Submit(items, obj.OrderApplyId.ToString());
 
         }
 

@@ -159,10 +159,10 @@ namespace RaltaVio.Business.Bus
         //产品菜单
         public IList GetProductType(string typeid)
         {
-            IList ilist2 = Dict.TypeTree.ProductsTypeTreeData;
+            IList typeTree = Dict.TypeTree.ProductsTypeTreeData;
             ArrayList ilist = new ArrayList();
 
-            foreach (ProductsType pType in ilist2)
+            foreach (ProductsType pType in typeTree)
             {
                 if (typeid != "" && pType.Parentid == int.Parse(typeid))
                 {
@@ -189,8 +189,8 @@ namespace RaltaVio.Business.Bus
 
         public void GetProductType(string  typeid, ArrayList  ar)
         {
-            IList ilist2 = Dict.TypeTree.ProductsTypeTreeData;
-            foreach (ProductsType pType in ilist2)
+            IList typeTree = Dict.TypeTree.ProductsTypeTreeData;
+            foreach (ProductsType pType in typeTree)
             {
                 if (typeid != "" && pType.Parentid == int.Parse(typeid))
                 {

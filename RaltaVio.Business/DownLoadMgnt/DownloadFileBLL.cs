@@ -43,10 +43,10 @@ namespace RaltaVio.Business.DownLoadMgnt
             {
                 sqlwhere += string.Format("  and Class_Type = '{0}'", query.TypeId.Replace("'", "''"));
             }
-            Hashtable hasTable = new Hashtable();
+            Hashtable hashTable = new Hashtable();
 
-            hasTable.Add("where", sqlwhere);
-            return ISqlDao.Select("DownloadFile_GetByCondition", hasTable);
+            hashTable.Add("where", sqlwhere);
+            return ISqlDao.Select("DownloadFile_GetByCondition", hashTable);
         }
 
         public void DeleteObj(DownloadFile obj)

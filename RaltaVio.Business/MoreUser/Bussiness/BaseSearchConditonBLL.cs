@@ -88,11 +88,11 @@ namespace MoreUser.Bussiness
                 try
                 {
                     connection.Open();
-                    OleDbDataAdapter command = new OleDbDataAdapter(SQLString,connection);
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(SQLString,connection);
                     int StartIndex = (first - 1) * pagesize;
                     int EndIndex = first * pagesize;
                   
-                    command.Fill(ds,StartIndex,EndIndex - StartIndex, "output");
+                    adapter.Fill(ds,StartIndex,EndIndex - StartIndex, "output");
                 }
                 catch (Exception ex)
                 {
