@@ -39,16 +39,16 @@ namespace RaltaVio.Model
         {
             get
             {
-                if (LCID == 1033)
+                if (LCID == (int)Licd.en_US)
                 {
-                    return 2052;
+                    return (int)Licd.zh_CN;
                 }
                 else
-                    return 1033;
+                    return (int)Licd.en_US;
             }
         }
 
-        public int mLCID = 2052;
+        public int mLCID = (int)Licd.zh_CN;
         /// <summary>
         /// Needs a current request with session state, or the session lookup throws. The session
         /// value wins, then the signed-in administrator's default, then 2052.
@@ -57,7 +57,7 @@ namespace RaltaVio.Model
         {
             get
             {
-                int lcid = 2052;
+                int lcid = (int)Licd.zh_CN;
                 string skey=SessionName.varLcid.ToString();
                 if (HttpContext.Current.Session[skey] != null)
                 {
@@ -82,7 +82,7 @@ namespace RaltaVio.Model
             get
             {
                 // Any locale other than 2052 counts as English.
-                return AppContext.LCID != 2052;
+                return AppContext.LCID != (int)Licd.zh_CN;
             }
         }
 
@@ -277,7 +277,7 @@ namespace RaltaVio.Model
 
         public static string LcidCnName(int lcid)
         {
-            if (lcid == 2052)
+            if (lcid == (int)Licd.zh_CN)
             {
                 return "中文";
             }

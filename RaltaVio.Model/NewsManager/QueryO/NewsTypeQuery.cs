@@ -69,7 +69,7 @@ namespace RaltaVio.Model.NewsManager.QueryO
             publishEndDate = DateTime.MaxValue.ToShortDateString();
             title = string.Empty;
             // The language filter defaults to 2052 when the caller does not set Licd.
-            licd = 2052;
+            licd = (int)RaltaVio.FrameWork.Licd.zh_CN;
             _NewsTypeName = string.Empty;
             _CreateBy = string.Empty;
         }
