@@ -108,7 +108,7 @@ namespace RaltaVio.Model.BaseInfoMng
                 // assigning the current value leaves the edit state alone.
                 if ( !m_Seqno.Equals(value) )
                 {
-                    m_Seqno = (Int32)value;
+                    m_Seqno = value;
                     this.MarkUpdated();
                 }            
             }
@@ -127,7 +127,7 @@ namespace RaltaVio.Model.BaseInfoMng
                 // calls MarkUpdated. The same holds for every string property below.
                 if ( m_Title == null || !m_Title.Equals(value) )
                 {
-                    m_Title = (String)value;
+                    m_Title = value;
                     this.MarkUpdated();
                 }            
             }
@@ -143,7 +143,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Description == null || !m_Description.Equals(value) )
                 {
-                    m_Description = (String)value;
+                    m_Description = value;
                     this.MarkUpdated();
                 }            
             }
@@ -159,7 +159,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Introduction == null || !m_Introduction.Equals(value) )
                 {
-                    m_Introduction = (String)value;
+                    m_Introduction = value;
                     this.MarkUpdated();
                 }            
             }
@@ -175,7 +175,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Code == null || !m_Code.Equals(value) )
                 {
-                    m_Code = (String)value;
+                    m_Code = value;
                     this.MarkUpdated();
                 }            
             }
@@ -191,7 +191,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Filename == null || !m_Filename.Equals(value) )
                 {
-                    m_Filename = (String)value;
+                    m_Filename = value;
                     this.MarkUpdated();
                 }            
             }
@@ -207,7 +207,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_KeyWord == null || !m_KeyWord.Equals(value) )
                 {
-                    m_KeyWord = (String)value;
+                    m_KeyWord = value;
                     this.MarkUpdated();
                 }            
             }
@@ -223,7 +223,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_ContactUs == null || !m_ContactUs.Equals(value) )
                 {
-                    m_ContactUs = (String)value;
+                    m_ContactUs = value;
                     this.MarkUpdated();
                 }            
             }
@@ -239,7 +239,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_AccStatisticsCode == null || !m_AccStatisticsCode.Equals(value) )
                 {
-                    m_AccStatisticsCode = (String)value;
+                    m_AccStatisticsCode = value;
                     this.MarkUpdated();
                 }            
             }
@@ -255,7 +255,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Companyname == null || !m_Companyname.Equals(value) )
                 {
-                    m_Companyname = (String)value;
+                    m_Companyname = value;
                     this.MarkUpdated();
                 }            
             }
@@ -271,7 +271,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Hangye == null || !m_Hangye.Equals(value) )
                 {
-                    m_Hangye = (String)value;
+                    m_Hangye = value;
                     this.MarkUpdated();
                 }            
             }
@@ -287,7 +287,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Guimao == null || !m_Guimao.Equals(value) )
                 {
-                    m_Guimao = (String)value;
+                    m_Guimao = value;
                     this.MarkUpdated();
                 }            
             }
@@ -303,7 +303,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Linkman == null || !m_Linkman.Equals(value) )
                 {
-                    m_Linkman = (String)value;
+                    m_Linkman = value;
                     this.MarkUpdated();
                 }            
             }
@@ -319,7 +319,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Phone == null || !m_Phone.Equals(value) )
                 {
-                    m_Phone = (String)value;
+                    m_Phone = value;
                     this.MarkUpdated();
                 }            
             }
@@ -335,7 +335,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Mobile == null || !m_Mobile.Equals(value) )
                 {
-                    m_Mobile = (String)value;
+                    m_Mobile = value;
                     this.MarkUpdated();
                 }            
             }
@@ -351,7 +351,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Address == null || !m_Address.Equals(value) )
                 {
-                    m_Address = (String)value;
+                    m_Address = value;
                     this.MarkUpdated();
                 }            
             }
@@ -367,7 +367,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Zip == null || !m_Zip.Equals(value) )
                 {
-                    m_Zip = (String)value;
+                    m_Zip = value;
                     this.MarkUpdated();
                 }            
             }
@@ -383,7 +383,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Email == null || !m_Email.Equals(value) )
                 {
-                    m_Email = (String)value;
+                    m_Email = value;
                     this.MarkUpdated();
                 }            
             }
@@ -399,7 +399,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Fax == null || !m_Fax.Equals(value) )
                 {
-                    m_Fax = (String)value;
+                    m_Fax = value;
                     this.MarkUpdated();
                 }            
             }
@@ -415,7 +415,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Qq == null || !m_Qq.Equals(value) )
                 {
-                    m_Qq = (String)value;
+                    m_Qq = value;
                     this.MarkUpdated();
                 }            
             }
@@ -431,7 +431,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Msn == null || !m_Msn.Equals(value) )
                 {
-                    m_Msn = (String)value;
+                    m_Msn = value;
                     this.MarkUpdated();
                 }            
             }
@@ -447,7 +447,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Shenfen == null || !m_Shenfen.Equals(value) )
                 {
-                    m_Shenfen = (String)value;
+                    m_Shenfen = value;
                     this.MarkUpdated();
                 }            
             }
@@ -463,7 +463,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_City == null || !m_City.Equals(value) )
                 {
-                    m_City = (String)value;
+                    m_City = value;
                     this.MarkUpdated();
                 }            
             }
@@ -479,7 +479,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( m_Createby == null || !m_Createby.Equals(value) )
                 {
-                    m_Createby = (String)value;
+                    m_Createby = value;
                     this.MarkUpdated();
                 }            
             }
@@ -495,7 +495,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( !m_Createdate.Equals(value) )
                 {
-                    m_Createdate = (DateTime)value;
+                    m_Createdate = value;
                     this.MarkUpdated();
                 }            
             }
@@ -515,7 +515,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( !m_LasteupdateDate.Equals(value) )
                 {
-                    m_LasteupdateDate = (DateTime)value;
+                    m_LasteupdateDate = value;
                     this.MarkUpdated();
                 }            
             }
@@ -533,7 +533,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
                 if ( !m_Licd.Equals(value) )
                 {
-                    m_Licd = (Int32)value;
+                    m_Licd = value;
                     this.MarkUpdated();
                 }            
             }
