@@ -308,7 +308,7 @@ namespace RaltaVio.Model.BaseInfoMng
 				// and 1900-01-01 for the date. A column absent from the row throws
 				// ArgumentException.
 				obj.BaseHomePicsId = 
-					(dr["Base_Home_Pics_ID"] == Convert .DBNull) ? (int)0 :
+					(dr["Base_Home_Pics_ID"] == Convert .DBNull) ? 0 :
 						(int)Convert.ChangeType(dr["Base_Home_Pics_ID"], typeof(int));
 				obj.Title = 
 					(dr["TITLE"] == Convert .DBNull) ? null :
@@ -323,7 +323,7 @@ namespace RaltaVio.Model.BaseInfoMng
 					(dr["FILENAME"] == Convert .DBNull) ? null :
 						(string)Convert.ChangeType(dr["FILENAME"], typeof(string));
 				obj.Licd = 
-					(dr["Licd"] == Convert .DBNull) ? (int)0 :
+					(dr["Licd"] == Convert .DBNull) ? 0 :
 						(int)Convert.ChangeType(dr["Licd"], typeof(int));
 				obj.Createby = 
 					(dr["CREATEBY"] == Convert .DBNull) ? null :
@@ -336,7 +336,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
 
 				obj.BaseHomePicsId = 
-					(dr["BaseHomePicsId"] == Convert .DBNull) ? (int)0 :
+					(dr["BaseHomePicsId"] == Convert .DBNull) ? 0 :
 						(int)Convert.ChangeType(dr["BaseHomePicsId"], typeof(int));
 				obj.Title = 
 					(dr["Title"] == Convert .DBNull) ? null :
@@ -351,7 +351,7 @@ namespace RaltaVio.Model.BaseInfoMng
 					(dr["Filename"] == Convert .DBNull) ? null :
 						(string)Convert.ChangeType(dr["Filename"], typeof(string));
 				obj.Licd = 
-					(dr["Licd"] == Convert .DBNull) ? (int)0 :
+					(dr["Licd"] == Convert .DBNull) ? 0 :
 						(int)Convert.ChangeType(dr["Licd"], typeof(int));
 				obj.Createby = 
 					(dr["Createby"] == Convert .DBNull) ? null :

@@ -218,7 +218,7 @@ namespace RaltaVio.Model.BaseInfoMng
 				// strings, and 1900-01-01 for the time. A column absent from the row throws
 				// ArgumentException.
 				obj.Seqno = 
-					(dr["Seqno"] == Convert .DBNull) ? (int)0 :
+					(dr["Seqno"] == Convert .DBNull) ? 0 :
 						(int)Convert.ChangeType(dr["Seqno"], typeof(int));
 				obj.IpAddress = 
 					(dr["Ip_Address"] == Convert .DBNull) ? null :
@@ -234,7 +234,7 @@ namespace RaltaVio.Model.BaseInfoMng
             {
 
 				obj.Seqno = 
-					(dr["Seqno"] == Convert .DBNull) ? (int)0 :
+					(dr["Seqno"] == Convert .DBNull) ? 0 :
 						(int)Convert.ChangeType(dr["Seqno"], typeof(int));
 				obj.IpAddress = 
 					(dr["IpAddress"] == Convert .DBNull) ? null :
