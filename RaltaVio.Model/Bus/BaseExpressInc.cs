@@ -385,8 +385,7 @@ namespace RaltaVio.Model.Bus
 		/// </summary>
 		public Key GetKey()
 		{
-			Key result = new Key(this.Seqno);
-			return result;
+			return new Key(this.Seqno);
 		}
 		/// <summary>
 		/// Key holds only Seqno and does not override Equals, so two keys for the same Seqno

@@ -373,8 +373,7 @@ namespace RaltaVio.Model.Bus
 		/// </summary>
 		public Key GetKey()
 		{
-			Key result = new Key(this.Msgid);
-			return result;
+			return new Key(this.Msgid);
 		}
 		/// <summary>
 		/// Key holds only Msgid and does not override Equals, so two keys for the same Msgid

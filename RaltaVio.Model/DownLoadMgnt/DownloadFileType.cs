@@ -171,8 +171,7 @@ namespace RaltaVio.Model.DownLoadMgnt
 			{ 
 				  // The round trip through this format drops fractional seconds and the
 				  // DateTimeKind. For example, 13:45:07.250 comes back as 13:45:07.
-				  DateTime ret = DateTime.Parse(m_Createdate.ToString("yyyy-MM-dd HH:mm:ss"));
-				  return ret;
+				  return DateTime.Parse(m_Createdate.ToString("yyyy-MM-dd HH:mm:ss"));
 			 }
 		}
 
