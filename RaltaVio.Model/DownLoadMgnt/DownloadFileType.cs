@@ -274,7 +274,7 @@ namespace RaltaVio.Model.DownLoadMgnt
 		#endregion
 
 
-		#region FromDataRow -> Dr2Obj
+		#region Dr2Obj
 		public static DownloadFileType Dr2Obj(DataRow dr,
 											  BaseModel.ColumnNameEnum cne)
 		{ 

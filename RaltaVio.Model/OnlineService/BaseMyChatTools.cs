@@ -332,7 +332,7 @@ namespace RaltaVio.Model.OnlineService
 		#endregion
 
 
-		#region FromDataRow -> Dr2Obj
+		#region Dr2Obj
 		public static BaseMyChatTools Dr2Obj(DataRow dr,
 											 BaseModel.ColumnNameEnum cne)
 		{ 
