@@ -25,40 +25,40 @@ namespace RaltaVio.Model.Bus
 
 			// Compares this object's stored fields with the other object's property getters; the
 			// dates are compared field to field.
-			LeaveMsgMgnt _T = (LeaveMsgMgnt)obj;			
-			if(!m_MsgId.Equals(_T.MsgId))
+			LeaveMsgMgnt _other = (LeaveMsgMgnt)obj;			
+			if(!m_MsgId.Equals(_other.MsgId))
 					return false;
-			if(!string.Equals(m_KeyType, _T.KeyType))
+			if(!string.Equals(m_KeyType, _other.KeyType))
 					return false;
-			if(!string.Equals(m_KeyValue, _T.KeyValue))
+			if(!string.Equals(m_KeyValue, _other.KeyValue))
 					return false;
-			if(!string.Equals(m_MsgContent, _T.MsgContent))
+			if(!string.Equals(m_MsgContent, _other.MsgContent))
 					return false;
-			if(!string.Equals(m_MsgTitle, _T.MsgTitle))
+			if(!string.Equals(m_MsgTitle, _other.MsgTitle))
 					return false;
-			if(!string.Equals(m_Ip, _T.Ip))
+			if(!string.Equals(m_Ip, _other.Ip))
 					return false;
-			if(!m_Status.Equals(_T.Status))
+			if(!m_Status.Equals(_other.Status))
 					return false;
-			if(!m_ParentId.Equals(_T.ParentId))
+			if(!m_ParentId.Equals(_other.ParentId))
 					return false;
-			if(!m_Rating.Equals(_T.Rating))
+			if(!m_Rating.Equals(_other.Rating))
 					return false;
-			if(!m_CreateDate.Equals(_T.m_CreateDate))
+			if(!m_CreateDate.Equals(_other.m_CreateDate))
 					return false;
-			if(!string.Equals(m_CreateBy, _T.CreateBy))
+			if(!string.Equals(m_CreateBy, _other.CreateBy))
 					return false;
-			if(!m_LastUpdateDate.Equals(_T.m_LastUpdateDate))
+			if(!m_LastUpdateDate.Equals(_other.m_LastUpdateDate))
 					return false;
-			if(!string.Equals(m_LastUpdateBy, _T.LastUpdateBy))
+			if(!string.Equals(m_LastUpdateBy, _other.LastUpdateBy))
 					return false;
-			if(!string.Equals(m_ReceiverId, _T.ReceiverId))
+			if(!string.Equals(m_ReceiverId, _other.ReceiverId))
 					return false;
-			if(!m_IsViewed.Equals(_T.IsViewed))
+			if(!m_IsViewed.Equals(_other.IsViewed))
 					return false;
-			if(!m_Havenews.Equals(_T.Havenews))
+			if(!m_Havenews.Equals(_other.Havenews))
 					return false;
-			if(!m_Mainid.Equals(_T.Mainid))
+			if(!m_Mainid.Equals(_other.Mainid))
 					return false;
 			return true;
 		}
