@@ -12,7 +12,7 @@ namespace RaltaVio.Model.BaseInfoMng.QueryO
 		/// <summary>
 		/// 权限信息限制
 		/// </summary>
-		private string _LimitType = string.Empty;
+		private string _LimitLevel = string.Empty;
 		public BaseTemplatesQuery()
 		{
 		}
@@ -31,11 +31,11 @@ namespace RaltaVio.Model.BaseInfoMng.QueryO
 		{
 			set
 			{
-				_LimitType = value;
+				_LimitLevel = value;
 			}
 			get
 			{
-				return _LimitType;
+				return _LimitLevel;
 			}
 		}
 	}
